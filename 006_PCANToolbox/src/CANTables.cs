@@ -622,7 +622,7 @@ namespace PCANToolbox
 				IndustryTable.Add(new Industry(uint.Parse(row["industry_group_id"]), row["industry_group_description"]));
 			}
 
-			var manufacturerData = reader.ParseFile("./LookupTables/Manufacturer IDs.csv");
+			var manufacturerData = reader.ParseFile("./LookUpTables/Manufacturer IDs.csv");
 			foreach (var row in manufacturerData.Rows)
 			{
 				ManufacturerTable.Add(new Manufacturer(uint.Parse(row["value"]), row["manufacturer"], row["location"]));
