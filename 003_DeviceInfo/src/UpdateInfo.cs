@@ -20,7 +20,7 @@ namespace DeviceInfo
             }
         }
         public string DownloadDirectory { get => DeviceInfo.SAVE_FILE_LOCATION + @"\UPDATE\" + _Product._target;}
-        public string DownloadPath { get => ZippedFolderPath + "\\" + ZipExtension; }
+        public string DownloadPath { get => ZippedFolderPath + Path.DirectorySeparatorChar + ZipExtension; }
         public string UnzippedPath { get => DownloadDirectory + "\\" + ZipExtension.Substring(0, ZipExtension.Length - 4); }
         public string UpdatePath { get => UnzippedPath + _Product.UpdateFolderStructure; }
         public bool CanUpdate { get => _Product.HasSFB; }
@@ -93,7 +93,10 @@ namespace DeviceInfo
         public Product.UnzipStatus GetUpdateFiles(string zipFilePath)
         {
             if (!File.Exists(zipFilePath) || !zipFilePath.EndsWith(".zip"))
+            {
+                ErrorMessages = "Update File Not Found: " + zipFilePath;
                 return Product.UnzipStatus.NoFileFound;
+            }
 
             if (Directory.Exists(UnzippedPath))
                 Directory.Delete(UnzippedPath, true);
@@ -102,7 +105,7 @@ namespace DeviceInfo
             {
                 ZipFile.ExtractToDirectory(zipFilePath, UnzippedPath);
             }
-            catch(IOException e)
+            catch(Exception e) when (e is IOException || e is InvalidDataException)
             {
                 ErrorMessages = "Error Unzipping File: " + e.Message;
                 return Product.UnzipStatus.CannotUnzip;
@@ -175,7 +178,7 @@ namespace DeviceInfo
             {
                 ErrorMessages = "Deleted Files for: " + incorrectProduct.DisplayName;
             }
-            ErrorMessages = "Update Found for: " + _Product.DisplayName;
+            ErrorMessages = "Update Found for: " + _Product.DisplayName + (incorrectProduct != null ? ". " + ErrorMessages : "");
             return Product.UnzipStatus.Success;
         }
 

@@ -2,26 +2,32 @@ namespace GPSDiagnosticUI
 {
     /// <summary>
     /// Field order matches the $LLGPS tag positions 1 to 17 read by TryParseLLGPSData.
+    /// One satellite fix as displayed; fields are set directly with no range checks.
     /// </summary>
     public class GPSData
     {
-        public int fixType;
-        public double latitude;
-        public double longitude;
-        public double altitude;
+        public int fixType; // 0=None 1=GPS 2=DGPS(SBAS,LBAND,BeiDou?) 4=RTK Fixed 5=RTK Float
+        public double latitude; // decimal degrees
+        public double longitude; // decimal degrees
+        public double altitude; // metres
         public int rtkState;
         public int numberOfSatellites;
-        public double correctionAge;
-        public double velocity;
-        public double heading;
+        public double correctionAge; // seconds (age)
+        public double velocity;      // metres/sec
+        public double heading;       // degrees
         public double pDOP;
         public double hDOP;
         public double vDOP;
-        public int horizontalAccuracyMM;
-        public int verticalAccuracyMM;
+        /// <summary>
+        /// Accuracy figures are whole millimetres, so 1500 means 1.5 m; the DOP values above carry
+        /// no unit.
+        /// </summary>
+        public int horizontalAccuracyMM; // mm
+        public int verticalAccuracyMM; // mm
         public int gnssFixOK;
-        public int diffSoln;
+        public int diffSoln;     // If Base is loading fixes from elsewhere there will be no correction age or RTK state
         public double timeDiff;
+        public double absoluteTimeSeconds; // Absolute time in seconds since midnight UTC (offset by gpsTimeCorrection)
 
         /// <summary>
         /// rtkState codes displayed by ConstantUIUpdate. Any other value is shown as UNKNOWN.
