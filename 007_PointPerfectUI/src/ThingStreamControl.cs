@@ -19,16 +19,18 @@ using UtilityFunctions;
 
 namespace PointPerfectUI
 {
-    public partial class ThingStreamControl : UserControl, IToolBoxControl
+    public partial class ThingStreamControl : UserControl, IToolBoxControl, IHaveOptions
     {
         private bool _StreamRunning;
 
         Thread mqttWaitThread;
 
         const string THINGSTREAM_URL = "api.thingstream.io/";
-        const string KEYS_URL = "api.thingstream.io/auth/keys/all";
-        const string SEARCH_URL = "api.thingstream.io/thing/search";
-        const string PP_CREDS_URL = "api.thingstream.io/thing/pp/creds";
+        // The API address is a setting (PointPerfectOptions.ApiAddress) that defaults to THINGSTREAM_URL.
+        private PointPerfectOptions _PPOptions = new PointPerfectOptions() { ApiAddress = THINGSTREAM_URL };
+        string KEYS_URL => _PPOptions.ApiAddress + "auth/keys/all";
+        string SEARCH_URL => _PPOptions.ApiAddress + "thing/search";
+        string PP_CREDS_URL => _PPOptions.ApiAddress + "thing/pp/creds";
 
         private List<PointPerfectThing> _PPThings = new List<PointPerfectThing>();
         private DynamicKeysSet _crgKeys = new DynamicKeysSet();
@@ -69,6 +71,8 @@ namespace PointPerfectUI
         {
             get { return 2; }
         }
+
+        public Options GetOptions() => _PPOptions;
 
         #region Interface Functions
 
@@ -553,8 +557,8 @@ namespace PointPerfectUI
             {
                 X509Extension rootext = new X509Extension(rootCert.SignatureAlgorithm, rootCert.RawData, critical: true);
                 fullCert.Extensions.Add(rootext);
-                fullCert.PrivateKey = ImportPrivateKey(key);
-                certbytes = fullCert.Export(X509ContentType.Pfx, passkey);
+                // Mono cannot set X509Certificate2.PrivateKey; a copy with the key exports the same PFX.
+                certbytes = fullCert.CopyWithPrivateKey(ImportPrivateKey(key)).Export(X509ContentType.Pfx, passkey);
                 File.WriteAllBytes(GeneralLib.SAVE_FILES_PATH + "\\Pfx.pfx", certbytes);
             }
             File.WriteAllBytes(GeneralLib.SAVE_FILES_PATH + "\\Pfx.pfx", certbytes);
