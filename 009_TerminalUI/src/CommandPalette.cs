@@ -535,7 +535,7 @@ namespace TerminalUI
         private System.Windows.Forms.Button disableSatInfoBtn;
         private System.Windows.Forms.Button disableLogTimeStampsBtn;
         private System.Windows.Forms.Button enableSatInfoBtn;
-        private System.Windows.Forms.Button clearSavedBtn;
+        internal System.Windows.Forms.Button clearSavedBtn;
         private System.Windows.Forms.GroupBox terminalOptionsGroupbox;
         private System.Windows.Forms.Button enableDebugBtn;
         private System.Windows.Forms.Button bluetoothDebugEnableBtn;

@@ -108,6 +108,7 @@ namespace TerminalUI
             _commandsPallet.FormClosing += _commandsPallet_FormClosing;
             ManageCollapse();
             _commandsPallet.RebootTriggered += _commandsPallet_RebootTriggered;
+            _commandsPallet.clearSavedBtn.Click += clearSavedBtn_Click;
         }
 
         private void _commandsPallet_RebootTriggered()
@@ -254,10 +255,10 @@ namespace TerminalUI
             if (savefile.ShowDialog() == DialogResult.OK)
             {
                 string fullPath = savefile.FileName;
-                // SaveFileDialog returns a full path, so a backslash is present. For example,
+                // SaveFileDialog returns a full path. For example,
                 // "C:\logs\run.txt" gives PathName "C:\logs" and baseFileName "run.txt".
-                _TerminalOptions.PathName = fullPath.Substring(0, fullPath.LastIndexOf('\\'));
-                _TerminalOptions.baseFileName = savefile.FileName.Substring(fullPath.LastIndexOf(@"\") + 1);
+                _TerminalOptions.PathName = Path.GetDirectoryName(fullPath);
+                _TerminalOptions.baseFileName = Path.GetFileName(fullPath);
                 saveFilePathTextBox.Text = _TerminalOptions.baseFileName;
                 // The new name is built with the current logNum before the counter goes back to 1.
                 _TerminalOptions.CreatedFileName = CreateFileName();
@@ -563,7 +564,6 @@ namespace TerminalUI
                 startLoggingBtn.Text = "Stop";
                 resumeLoggingBtn.Enabled = false;
                 _TerminalOptions.CreatedFileName = CreateFileName();
-                logNum++;
             }
             else if (startLoggingBtn.Text == "Stop")
             {
@@ -875,13 +875,13 @@ namespace TerminalUI
             {
                 fileName = _TerminalOptions.baseFileName.Substring(0, numIndex) + "_" + $"{DateTime.Now:yyyyMMdd_HHmmss}" + ".txt";
             }
-            return path + @"\" + fileName;
+            return Path.Combine(path, fileName);
         }
         public void WriteToFile(string data)
         {
-            // A missing file (including the first write) or one past MaxLogSize gets a fresh name
+            // A log without a name yet or one past MaxLogSize gets a fresh name
             // before appending.
-            if (!File.Exists(_TerminalOptions.CreatedFileName) || bytesWritten > _TerminalOptions.MaxLogSize)
+            if (_TerminalOptions.CreatedFileName == "" || bytesWritten > _TerminalOptions.MaxLogSize)
             {
                 _TerminalOptions.CreatedFileName = CreateFileName();
             }
