@@ -1,5 +1,5 @@
-using UtilityFns;
-using GardatixLoggerUILib;
+using UtilityFunctions;
+using AgraLoggerUILib;
 
 namespace TorvaVo
 {
@@ -19,6 +19,24 @@ namespace TorvaVo
         RemoveInvalidFiles,
         SendFilesTo,
         PullFilesFrom,
-        FastFilePull
+        FastFilePull,
+
+        // The names the SFB tab (008) and the device update tab (004) give the same steps.
+        IDLE = Waiting,
+        FS_GetDeviceInfo = GetDeviceInfo,
+        FS_GetFileStructure = GetFileStructure,
+        // Storage figures asked for; once they are back, StartFileSend can begin an upload.
+        FS_StartFileSend = GetStorageInfo,
+        CREATE_FULL_FILE_SEND_CMD = GetStorageInfo,
+        WAITING_ON_FILE_DELETION_RESPONSE = DeleteFile,
+        WAITING_ON_DIRECTORY_DELETION_RESPONSE = DeleteDirectory,
+        FS_StartFileReceive = Reformat,
+        WAITING_ON_FILINFO_RESPONSE = Rename,
+        FS_Ready = RemoveInvalidFiles,
+        // Packets of an upload flowing, until the whole file is on the device.
+        START_SENDING_FILE_RESPONSE = SendFilesTo,
+        READY_FOR_NEXT_PACKAGE = SendFilesTo,
+        WAITING_ON_FILE_RESPONSE = PullFilesFrom,
+        SAVING_FILE_RESPONSE = FastFilePull
     }
 }

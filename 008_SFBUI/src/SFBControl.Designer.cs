@@ -61,6 +61,7 @@ namespace SFBUI
             this.fileStructureGrid = new System.Windows.Forms.DataGridView();
             this.backbtn = new System.Windows.Forms.Button();
             this.nextBtn = new System.Windows.Forms.Button();
+            this.rifBtn = new System.Windows.Forms.Button();
             this.byteLabel = new System.Windows.Forms.Label();
             this.preveiwBytes = new System.Windows.Forms.NumericUpDown();
             this.fileBrowser = new System.Windows.Forms.OpenFileDialog();
@@ -404,6 +405,7 @@ namespace SFBUI
             this.fileStructGroupBox.Controls.Add(this.fileStructureGrid);
             this.fileStructGroupBox.Controls.Add(this.backbtn);
             this.fileStructGroupBox.Controls.Add(this.nextBtn);
+            this.fileStructGroupBox.Controls.Add(this.rifBtn);
             this.fileStructGroupBox.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.fileStructGroupBox.Location = new System.Drawing.Point(4, 4);
             this.fileStructGroupBox.Margin = new System.Windows.Forms.Padding(4);
@@ -457,6 +459,11 @@ namespace SFBUI
             this.nextBtn.Text = "Enter Directory";
             this.nextBtn.Click += new System.EventHandler(this.NextBtn_Click);
             this.nextBtn.UseVisualStyleBackColor = true;
+            this.rifBtn.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.rifBtn.Location = new System.Drawing.Point(216, 297);
+            this.rifBtn.Size = new System.Drawing.Size(66, 24);
+            this.rifBtn.Text = "Clean Up";
+            this.rifBtn.Click += new System.EventHandler(this.RifBtn_Click);
             // 
             // byteLabel
             // 
@@ -602,5 +609,6 @@ namespace SFBUI
         private Label selectedFsLabel;
         private CheckBox maintainFolderStructureCheckbox;
         private Button quickReceiveBtn;
+        private Button rifBtn;
     }
 }

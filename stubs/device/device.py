@@ -89,11 +89,14 @@ class Device:
         with self.lock:
             if self.link is None:
                 return
-            try:
-                os.write(self.link.master, (line + "\r\n").encode("latin-1"))
-            except BlockingIOError:
-                # Nobody reads the port: the line is lost, as on a real cable.
-                pass
+            data = (line + "\r\n").encode("latin-1")
+            while data:
+                try:
+                    data = data[os.write(self.link.master, data):]
+                except BlockingIOError:
+                    # Nobody reads the port for a second: the rest is lost, as on a real cable.
+                    if not select.select([], [self.link.master], [], 1)[1]:
+                        return
 
     def debug_on(self, tag):
         bit = self.state["debug_tags"].get(tag)
