@@ -480,7 +480,7 @@ namespace DeviceUpdateUI {
                     // restart.
                     if (++currentFile >= updateFiles.Count()) {
                         System.Media.SoundPlayer player = new System.Media.SoundPlayer(@"c:\Windows\Media\chimes.wav");
-                        player.Play();
+                        if (File.Exists(player.SoundLocation)) { player.Play(); }
                         this.Invoke((Action)(() => {
                             uploadProgressLabel.Text = "Transfer Complete!";
                             progressBar.Value = 100;
@@ -581,12 +581,14 @@ namespace DeviceUpdateUI {
         private bool UnzipUpdate() {
             // Only these statuses count as failure. Any other status is treated as success.
             switch (_SelectedUpdate.GetUpdateFiles()) {
-                case Product.UnzipStatus.ERROR_OPENING_FILE:
-                case Product.UnzipStatus.PROCESS_INTERRUPTED:
-                case Product.UnzipStatus.HAS_CRG_FILE:
-                case Product.UnzipStatus.NO_UPDATE_FOUND:
+                case Product.UnzipStatus.NoFileFound:
+                case Product.UnzipStatus.CannotUnzip:
+                case Product.UnzipStatus.CannotReadDirectory:
+                case Product.UnzipStatus.IncorrectProduct:
+                case Product.UnzipStatus.UnknownFiles:
                     startUploadTextbox.Text = _SelectedUpdate.ErrorMessages;
                     unzipDownloadBtn.Enabled = false;
+                    _SelectedUpdate = null;
                     return false;
             }
             return true;
@@ -691,7 +693,7 @@ namespace DeviceUpdateUI {
 
                 // Files land under <chosen folder>\Update followed by the product's folder
                 // structure.
-                string downloadFoler = folderBrowser.SelectedPath + @"\Update" + _SelectedUpdate._Product.UpdateFolderStructure;
+                string downloadFoler = folderBrowser.SelectedPath + Path.DirectorySeparatorChar + "Update" + _SelectedUpdate._Product.UpdateFolderStructure;
 
                 if (System.IO.Directory.Exists(downloadFoler + @"\Update")) {
                     System.IO.Directory.Delete(folderBrowser.SelectedPath, true);
@@ -706,7 +708,7 @@ namespace DeviceUpdateUI {
 
                 foreach (FileInfo file in files) {
                     progressBar.Value = (++count * 100) / files.Length;
-                    string saveToFile = downloadFoler + @"\" + file.Name;
+                    string saveToFile = downloadFoler + Path.DirectorySeparatorChar + file.Name;
                     // Existing .bin and .iop files are replaced. Other existing files are kept.
                     if (File.Exists(saveToFile)) {
                         if (file.Extension != ".iop" && file.Extension != ".bin") {

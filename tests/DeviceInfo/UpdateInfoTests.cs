@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -9,20 +10,26 @@ namespace Tests.DeviceInfoTests
     // Uses the Products.csv shipped with the library: GX2 (serial prefix 21, SFB, files in /Firmware, gx2_*.bin)
     // and GX1 (serial prefix 11, no SFB, gx1_*.bin).
     [Collection("GeneralLib")]
-    public class UpdateInfoTests
+    public class UpdateInfoTests : IDisposable
     {
         static Product GX2 => Product._products.Single(p => p._target == "GX2");
+        readonly string folder = Path.Combine(Path.GetTempPath(), "devinfo-test-" + Path.GetRandomFileName());
 
-        static string MakeZip(string name, params string[] entries)
+        public void Dispose()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "devinfo-test-" + Path.GetRandomFileName());
+            if (Directory.Exists(folder))
+                Directory.Delete(folder, true);
+        }
+
+        string MakeZip(string name, params string[] entries)
+        {
             Directory.CreateDirectory(folder);
             string zipPath = Path.Combine(folder, name);
             using (ZipArchive zip = ZipFile.Open(zipPath, ZipArchiveMode.Create))
                 foreach (string entry in entries)
                     using (StreamWriter writer = new StreamWriter(zip.CreateEntry(entry).Open()))
                         writer.Write("data " + entry);
-            global::DeviceInfo.DeviceInfo.SAVE_FILE_LOCATION = folder;
+            global::DeviceInfo.DeviceInfo.SAVE_FILE_LOCATION = Path.Combine(folder, "save");
             return zipPath;
         }
 
@@ -60,7 +67,7 @@ namespace Tests.DeviceInfoTests
         [Fact]
         public void FailedUnzipsGiveTheirStatus()
         {
-            string folder = Path.GetDirectoryName(MakeZip("empty.zip"));
+            MakeZip("empty.zip");
             UpdateInfo missing = new UpdateInfo(GX2, "TRACTOR", Path.Combine(folder, "missing.zip"));
             Assert.Equal(Product.UnzipStatus.NoFileFound, missing.GetUpdateFiles());
             Assert.StartsWith("Update File Not Found: ", missing.ErrorMessages);
