@@ -78,6 +78,9 @@ namespace PelraNia
             aboutContol1.Closer = CloseForm;
 
             uiTabControl.Location = new Point(10, 10);
+            // Mono sizes a tool strip text box by its text, not by its Size, so the status box
+            // would get no width at all.
+            connectStatusTextbox.TextBox.MinimumSize = connectStatusTextbox.Size;
 
             // The timer tick, UpdateProperTab and the key handler all return early while this is
             // null.
