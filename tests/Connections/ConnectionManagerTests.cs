@@ -12,11 +12,11 @@ namespace Tests.ConnectionsTests
 {
     public class ConnectionManagerTests
     {
-        // Adds up the per second counts seen over the next seconds (a burst may fall into two).
+        // Adds up the per second counts seen now and over the next seconds (a burst may fall into two).
         internal static int SumOfSeconds(Func<int> perSecond)
         {
-            int sum = 0;
             int last = perSecond();
+            int sum = last;
             Stopwatch sw = Stopwatch.StartNew();
             while (sw.ElapsedMilliseconds < 2300)
             {
