@@ -14,32 +14,11 @@ namespace Tests.GPSDiagnosticTests
     {
         const string Fix = "$LLGPS,4,52.0000000,5.0000000,45.300,4,17,0.4,1.50,123.4,1.21,0.68,1.00,14,21,1,1,0.100";
 
-        // The tab as the main window holds it, shown so its Load runs; lines go through
-        // GeneralLib.ManageTabData and the UI update through the tab page. GeneralLib and the
-        // control's shared enable flag are put back afterwards.
+        // The tab as the main window holds it (see TabHost); the control's shared enable flag is put
+        // back afterwards.
         static void WithTab(Action<DiagnosticControl, ToolboxTabPage, List<object>> body)
         {
-            TabControl oldTabs = GeneralLib.tabControl;
-            Action<object> oldSend = GeneralLib.SendData;
-            DebugTagCollection oldTags = GeneralLib.DebugTags;
-            ulong oldMask = GeneralLib.debugOptions;
-            List<object> sent = new List<object>();
-            DiagnosticControl control = new DiagnosticControl();
-            ToolboxTabPage page = new ToolboxTabPage();
-            page.Controls.Add(control);
-            TabControl tabs = new TabControl { Dock = DockStyle.Fill };
-            tabs.TabPages.Add(page);
-            Form form = new Form { Width = 900, Height = 520 };
-            form.Controls.Add(tabs);
-            try
-            {
-                GeneralLib.tabControl = tabs;
-                GeneralLib.SendData = sent.Add;
-                GeneralLib.DebugTags = new DebugTagCollection();
-                form.Show();
-                body(control, page, sent);
-            }
-            finally
+            TabHost.With(new DiagnosticControl(), body, (control, page) =>
             {
                 // The queues and the enable flag are shared by every instance: empty, then switch off.
                 if (Find(control, "b_enable").Text.StartsWith("Disable"))
@@ -47,23 +26,12 @@ namespace Tests.GPSDiagnosticTests
                     page.UpdateUI();
                     Click(control, "b_enable");
                 }
-                form.Dispose();
-                GeneralLib.tabControl = oldTabs;
-                GeneralLib.SendData = oldSend;
-                GeneralLib.DebugTags = oldTags;
-                GeneralLib.debugOptions = oldMask;
-            }
+            });
         }
 
         static Control Find(Control control, string name) => control.Controls.Find(name, true)[0];
 
         static void Click(Control control, string name) => ((Button)Find(control, name)).PerformClick();
-
-        static void Line(string line)
-        {
-            string[] tags = line.Split(',');
-            GeneralLib.ManageTabData(tags[0], tags, line + "\r\n");
-        }
 
         static Ellipse Accuracy(Control control) =>
             ((ScottPlot.FormsPlot)Find(control, "sp_driftSmall")).Plot.GetPlottables().OfType<Ellipse>().Last();
@@ -73,9 +41,9 @@ namespace Tests.GPSDiagnosticTests
         {
             WithTab((control, page, sent) =>
             {
-                Line("$DEBUGIDREQUEST,dIMU:1,dGPS:3");
+                TabHost.Line("$DEBUGIDREQUEST,dIMU:1,dGPS:3");
                 GeneralLib.debugOptions = 2;
-                Line(Fix);
+                TabHost.Line(Fix);
                 page.UpdateUI();
                 Assert.Equal("NONE", Find(control, "l_correctionState").Text);
 
@@ -83,7 +51,7 @@ namespace Tests.GPSDiagnosticTests
                 Assert.Equal(new object[] { "$DEBUG_OUT,10" }, sent);
                 Assert.True(Find(control, "b_resetAll").Enabled);
 
-                Line(Fix);
+                TabHost.Line(Fix);
                 page.UpdateUI();
                 Assert.Equal("1", Find(control, "l_validUpdates").Text);
                 Assert.Equal("FIXED", Find(control, "l_correctionState").Text);
@@ -92,14 +60,14 @@ namespace Tests.GPSDiagnosticTests
                 Assert.Equal("14 mm", Find(control, "l_positionAccuracy").Text);
 
                 // A protection level pending in the same tick replaces the accuracy text; -1 mm is none.
-                Line("$LLGPS,5,52.0000000,5.0000000,45.300,5,17,0.4,1.50,350.0,1.21,0.68,1.00,350,520,1,1,0.100");
-                Line("$GPS_PL,20.0,0,0,0,1500,-1,3000,300,300,500,0");
+                TabHost.Line("$LLGPS,5,52.0000000,5.0000000,45.300,5,17,0.4,1.50,350.0,1.21,0.68,1.00,350,520,1,1,0.100");
+                TabHost.Line("$GPS_PL,20.0,0,0,0,1500,-1,3000,300,300,500,0");
                 page.UpdateUI();
                 Assert.Equal("FLOAT", Find(control, "l_correctionState").Text);
                 Assert.Equal("350.0 deg (N)", Find(control, "l_heading").Text);
                 Assert.Equal("N-S: 90.5% | E-W: 0.0%", Find(control, "l_positionAccuracy").Text);
 
-                Line("$LLGPS,1,52.0000000,5.0000000,45.300,3,5,0.4,1.50,-20,-1,0.68,1.00,350,520,1,1,0.100");
+                TabHost.Line("$LLGPS,1,52.0000000,5.0000000,45.300,3,5,0.4,1.50,-20,-1,0.68,1.00,350,520,1,1,0.100");
                 page.UpdateUI();
                 Assert.Equal("UNKNOWN", Find(control, "l_correctionState").Text);
                 Assert.Equal("-20.0 deg (N/A)", Find(control, "l_heading").Text);
@@ -113,9 +81,9 @@ namespace Tests.GPSDiagnosticTests
             WithTab((control, page, sent) =>
             {
                 Click(control, "b_enable");
-                Line(Fix.Replace("123.4", "12x"));
-                Line(Fix.Substring(0, Fix.LastIndexOf(',')));
-                Line("$GPS_PL,20.0,0,0,0,1500,1500,3000,300,300,500");
+                TabHost.Line(Fix.Replace("123.4", "12x"));
+                TabHost.Line(Fix.Substring(0, Fix.LastIndexOf(',')));
+                TabHost.Line("$GPS_PL,20.0,0,0,0,1500,1500,3000,300,300,500");
                 page.UpdateUI();
                 Assert.Equal("0", Find(control, "l_validUpdates").Text);
                 Assert.Equal("NONE", Find(control, "l_correctionState").Text);
@@ -129,23 +97,23 @@ namespace Tests.GPSDiagnosticTests
             WithTab((control, page, sent) =>
             {
                 Click(control, "b_enable");
-                Line("$GPS_PL,20.0,0,0,0,120,150,240,300,300,500,0");
+                TabHost.Line("$GPS_PL,20.0,0,0,0,120,150,240,300,300,500,0");
                 page.UpdateUI();
 
-                Line(Fix);
+                TabHost.Line(Fix);
                 Ellipse first = Accuracy(control);
                 Assert.Equal(new[] { 0.0, 0.0, 0.12, 0.15 }, new[] { first.X, first.Y, first.RadiusX, first.RadiusY });
 
                 // 0.0001 deg north is 11.13 m; only the fifth fix after the first moves the ellipse.
                 string north = Fix.Replace("52.0000000", "52.0001000");
                 for (int i = 0; i < 4; i++)
-                    Line(north);
+                    TabHost.Line(north);
                 Assert.Same(first, Accuracy(control));
-                Line(north);
+                TabHost.Line(north);
                 Assert.Equal(11.132, Accuracy(control).Y, 3);
 
                 Click(control, "b_resetAll");
-                Line(north);
+                TabHost.Line(north);
                 Assert.Equal(0.0, Accuracy(control).Y);
                 Assert.Single(((ScottPlot.FormsPlot)Find(control, "sp_driftSmall")).Plot.GetPlottables().Where(p => p is Ellipse e && e.Color == System.Drawing.Color.Red));
             });

@@ -13,44 +13,18 @@ namespace Tests.TerminalTests
     [Collection("GeneralLib")]
     public class TerminalControlTests
     {
-        // The terminal as the main window holds it: on a tab page, shown so its Load runs. Lines go
-        // through GeneralLib.ManageTabData and the UI update through the tab page. GeneralLib and
-        // the terminal's shared state are put back afterwards.
+        // The terminal as the main window holds it (see TabHost); the terminal's shared state is put
+        // back afterwards.
         static void WithTerminal(Action<TerminalControl, ToolboxTabPage, List<object>> body)
         {
-            TabControl oldTabs = GeneralLib.tabControl;
-            Action<object> oldSend = GeneralLib.SendData;
-            DebugTagCollection oldTags = GeneralLib.DebugTags;
-            ulong oldMask = GeneralLib.debugOptions;
-            List<object> sent = new List<object>();
-            TerminalControl control = new TerminalControl();
-            ToolboxTabPage page = new ToolboxTabPage();
-            page.Controls.Add(control);
-            TabControl tabs = new TabControl { Dock = DockStyle.Fill };
-            tabs.TabPages.Add(page);
-            Form form = new Form { Width = 900, Height = 520 };
-            form.Controls.Add(tabs);
-            try
-            {
-                GeneralLib.tabControl = tabs;
-                GeneralLib.SendData = sent.Add;
-                GeneralLib.DebugTags = new DebugTagCollection();
-                form.Show();
-                body(control, page, sent);
-            }
-            finally
+            TabHost.With(new TerminalControl(), body, (control, page) =>
             {
                 foreach (Form palette in Application.OpenForms.OfType<CommandPalette>().ToList())
                     palette.Dispose();
-                form.Dispose();
                 TerminalControl.saveToFile = false;
                 TerminalControl.logNum = 1;
                 TerminalControl.terminalBuffer = "";
-                GeneralLib.tabControl = oldTabs;
-                GeneralLib.SendData = oldSend;
-                GeneralLib.DebugTags = oldTags;
-                GeneralLib.debugOptions = oldMask;
-            }
+            });
         }
 
         static T Find<T>(Control control, string name) where T : Control => (T)control.Controls.Find(name, true)[0];
@@ -58,12 +32,6 @@ namespace Tests.TerminalTests
         static ToolStripItem Tool(Control control, string name) => Find<ToolStrip>(control, "terminalHotBar").Items[name];
 
         static string Shown(Control control) => Find<FastColoredTextBoxNS.FastColoredTextBox>(control, "terminalFCTB").Text;
-
-        static void Line(string line)
-        {
-            string[] tags = line.Split(',');
-            GeneralLib.ManageTabData(tags[0], tags, line + "\r\n");
-        }
 
         static void Key(TerminalControl control, Keys keys) => control.ManageKeyPress(new KeyEventArgs(keys));
 
@@ -76,9 +44,9 @@ namespace Tests.TerminalTests
         {
             WithTerminal((control, page, sent) =>
             {
-                Line("$A,1");
-                Line("$B,2");
-                Line("$A,3");
+                TabHost.Line("$A,1");
+                TabHost.Line("$B,2");
+                TabHost.Line("$A,3");
                 page.UpdateUI();
 
                 Assert.Equal("$A,1\r\n$B,2\r\n$A,3\r\n", Shown(control));
@@ -86,8 +54,8 @@ namespace Tests.TerminalTests
                 Assert.Equal(new[] { "$A:2", "$B:1" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + ":" + r.Cells[1].Value));
 
                 // Sorting by count keeps the rows paired with their counts.
-                Line("$B,4");
-                Line("$B,5");
+                TabHost.Line("$B,4");
+                TabHost.Line("$B,5");
                 typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(1, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
                 page.UpdateUI();
@@ -100,8 +68,8 @@ namespace Tests.TerminalTests
         {
             WithTerminal((control, page, sent) =>
             {
-                Line("$A,1");
-                Line("$B,1");
+                TabHost.Line("$A,1");
+                TabHost.Line("$B,1");
                 page.UpdateUI();
                 DataGridView grid = Find<DataGridView>(control, "idCountGrid");
                 grid.ClearSelection();
@@ -109,12 +77,12 @@ namespace Tests.TerminalTests
                 ClickGrid(control);
 
                 Key(control, Keys.Control | Keys.E);
-                Line("$A,2");
-                Line("$B,2");
+                TabHost.Line("$A,2");
+                TabHost.Line("$B,2");
                 page.UpdateUI();
                 Key(control, Keys.Control | Keys.Shift | Keys.E);
-                Line("$A,3");
-                Line("$B,3");
+                TabHost.Line("$A,3");
+                TabHost.Line("$B,3");
                 page.UpdateUI();
 
                 Assert.Equal("$A,1\r\n$B,1\r\n$A,2\r\n$B,3\r\n", Shown(control));
@@ -190,8 +158,8 @@ namespace Tests.TerminalTests
             {
                 Find<Button>(control, "refreshDebugTagsBtn").PerformClick();
                 Assert.Equal(new object[] { "$SD_DEBUG_REQUEST\r\n$DEBUGIDREQUEST" }, sent);
-                Line("$SD_DEBUG_REQUEST,6");
-                Line("$DEBUGIDREQUEST,dGPS:0,dIMU:1,dCAN:2");
+                TabHost.Line("$SD_DEBUG_REQUEST,6");
+                TabHost.Line("$DEBUGIDREQUEST,dGPS:0,dIMU:1,dCAN:2");
                 page.UpdateUI();
 
                 CheckedListBox sdList = Find<CheckedListBox>(control, "sdOutputOptionsChecklist");
