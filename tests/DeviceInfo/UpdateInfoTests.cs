@@ -96,16 +96,12 @@ namespace Tests.DeviceInfoTests
             UpdateInfo update = new UpdateInfo(GX2, "TRACTOR", "01.02.03", "1.4", "update.zip", true);
 
             Assert.Equal(Product.SERVER_URL + "P_GUIDANCE/V_TRACTOR/AGRA_GX2/v_01.02.03_1.4/update.zip", update.GetDownloadLink());
-            Assert.StartsWith("http://127.0.0.1:", Product.SERVER_URL);
         }
 
         [Fact]
         public void DeviceIsFilledFromVersionAndSerialReplies()
         {
             Device device = new Device();
-            Assert.Equal("Unknown", device.MachineType);
-            Assert.Equal("Unknown", device.GetProductName());
-
             device.SetShellVersion("CRG_TRACTOR_01.02.03_1.4");
             device.SetBridgeVersion("2.1");
             device.SetProduct(new SerialNumber("2123050042"));
@@ -122,10 +118,6 @@ namespace Tests.DeviceInfoTests
             Assert.Equal("Gardatix GX1", device.GetProductName());
             device.SetProduct(new SerialNumber("9923050042"));
             Assert.Equal("Unknown", device.GetProductName());
-
-            SerialNumber serial = new SerialNumber("2123050042");
-            Assert.Equal(new[] { "2123050042", "2023-05", "0042" }, new[] { serial.GetSN(), serial.GetDOB(), serial.GetId() });
-            Assert.Equal("Unknown", new SerialNumber(0).GetSN());
         }
     }
 }

@@ -198,7 +198,7 @@ namespace Tests.PointPerfect
         }
 
         [Fact]
-        public void StreamNeedsACertificateAndReportsAnUnreachableBroker()
+        public void StartStreamReportsAnUnreachableBroker()
         {
             // A self-signed certificate stands in for both the thing's and the root (PP_Root.cer).
             const string CERT = "-----BEGIN CERTIFICATE-----\n" +
