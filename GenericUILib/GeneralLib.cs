@@ -137,8 +137,9 @@ namespace GenericUILib
         private static string SettingsFile => Path.Combine(SAVE_FILES_PATH, SETTINGS_FILE_NAME);
 
         /// <summary>
-        /// Fills the registered option objects, the window's place and size and the lasting
-        /// clearance from the settings file. A missing or damaged file leaves the defaults.
+        /// Fills the registered option objects and the window's place and size from the settings
+        /// file. A missing or damaged file leaves the defaults. Clearance is never taken from the
+        /// file: only the access code dialog gives it.
         /// </summary>
         public static void InitFromFile()
         {
@@ -173,8 +174,6 @@ namespace GenericUILib
                     initSize?.Invoke(new Size((int)settings["Width"], (int)settings["Height"]));
                 if (settings["X"] != null && settings["Y"] != null)
                     initLocation?.Invoke(new Point((int)settings["X"], (int)settings["Y"]));
-                if (settings["Developer"] != null && (bool)settings["Developer"])
-                    ChangeClearance(true);
             }
             catch (Exception) { }
         }

@@ -6,9 +6,8 @@ using System.Reflection;
 namespace GenericUILib
 {
     /// <summary>
-    /// Base of every option group. Its public fields and properties of simple types (numbers,
-    /// bool, string, enum, string[]) are what the settings file and the option dialog read and
-    /// write.
+    /// Base of every option group. Its public fields of simple types (numbers, bool, string, enum,
+    /// string[]) are what the settings file and the option dialog read and write.
     /// </summary>
     public class Options
     {
@@ -20,17 +19,12 @@ namespace GenericUILib
                 if (IsSimple(field.FieldType) && !field.IsInitOnly)
                     values.Add(new OptionValue(field.Name, field.FieldType, () => field.GetValue(this), v => field.SetValue(this, v)));
             }
-            foreach (PropertyInfo property in GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
-            {
-                if (IsSimple(property.PropertyType) && property.GetGetMethod() != null && property.GetSetMethod() != null && property.GetIndexParameters().Length == 0)
-                    values.Add(new OptionValue(property.Name, property.PropertyType, () => property.GetValue(this), v => property.SetValue(this, v)));
-            }
             return values;
         }
 
         private static bool IsSimple(Type type)
         {
-            return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal) || type == typeof(string[]);
+            return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(string[]);
         }
     }
 

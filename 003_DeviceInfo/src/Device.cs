@@ -10,7 +10,7 @@ namespace DeviceInfo
         public string MachineType = "Unknown";
         public string ShellVersion = "Unknown";
         public string VariantVersion = "Unknown";
-        public string BridgeVersion = "";
+        private string BridgeVersion = "";
 
         public Device()
         {

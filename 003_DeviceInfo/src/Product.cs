@@ -11,7 +11,7 @@ namespace DeviceInfo
         /// <summary>
         /// The product file ships beside the library; it holds SERVER_URL and one PRODUCT line per product.
         /// </summary>
-        public static string PRODUCT_FILE = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Products.csv");
+        private static string PRODUCT_FILE = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Products.csv");
         public static string SERVER_URL = "";
         public static List<Product> _products = new List<Product>();
 
@@ -44,7 +44,7 @@ namespace DeviceInfo
             Success
         }
 
-        public static void LoadProducts()
+        private static void LoadProducts()
         {
             _products.Clear();
             if (!File.Exists(PRODUCT_FILE))

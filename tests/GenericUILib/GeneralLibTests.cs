@@ -18,7 +18,7 @@ namespace Tests.GenericUILibTests
         public string Name = "first";
         public TestMode Mode = TestMode.Off;
         public string[] Commands = { "", "", "" };
-        public double Ratio { get; set; } = 0.5;
+        public double Ratio = 0.5;
     }
 
     public class DialogTestOptions : TestOptions { }
@@ -186,7 +186,8 @@ namespace Tests.GenericUILibTests
                 Assert.Equal(TestMode.Fast, options.Mode);
                 Assert.Equal(new[] { "$SN?", "", "$VERSION?" }, options.Commands);
                 Assert.Equal(2.25, options.Ratio);
-                Assert.True(GeneralLib.isDeveloper);
+                // Lasting clearance is written, but a start never takes clearance from the file.
+                Assert.False(GeneralLib.isDeveloper);
                 Assert.Equal(new Point(40, 30), windowAt);
                 Assert.Equal(new Size(900, 600), windowSize);
 
