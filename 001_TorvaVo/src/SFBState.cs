@@ -21,7 +21,7 @@ namespace TorvaVo
         PullFilesFrom,
         FastFilePull,
 
-        // The names the SFB tab (008) and the device update tab (004) give the same steps.
+        // The names the SFB tab (008) and the device update tab (004) give these steps.
         IDLE = Waiting,
         FS_GetDeviceInfo = GetDeviceInfo,
         FS_GetFileStructure = GetFileStructure,

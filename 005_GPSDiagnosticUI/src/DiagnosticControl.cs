@@ -395,6 +395,9 @@ namespace GPSDiagnosticUI
                 // Reset the plots
                 Array.Clear(pointsX, 0, pointsX.Length);
                 Array.Clear(pointsY, 0, pointsY.Length);
+
+                //Reset
+                ValidDataCount = 0;
             }
 
             // Flat-earth projection around the first fix in metres, using 111319.5 m per degree.

@@ -1296,7 +1296,6 @@ namespace SFBUI
             GeneralLib.SetToolTip(preveiwBytes, "Sets the maximum number of bytes to pull when previewing file.\n", ToolTipIcon.Info);
             GeneralLib.SetToolTip(maintainFolderStructureCheckbox, "When checked will preserve the directory names and file paths when pulling directories from the connected device.\nWhen not checked will dump the files into a singular folder at the target directory, refusing to transfer files with matching names.", ToolTipIcon.Info);
             GeneralLib.SetToolTip(addPcFilesBtn, "Opens a pop-up to allow for the selection of files from your PC to add to the transfer list.\nFiles can also be dragged and dropped in the list.", ToolTipIcon.Info);
-            GeneralLib.SetToolTip(rifBtn, "Removes the files and directories the device cannot use (invalid names) from the selected drive.", ToolTipIcon.Info);
             GeneralLib.SetToolTip(removePcFileButton, "If a singular file is selected in the Computer files list, will delete it.\n If no files are selected, will remove all files from the selected list.", ToolTipIcon.Info);
         }
     }

@@ -53,7 +53,8 @@ namespace Tests.GPSDiagnosticTests
 
                 TabHost.Line(Fix);
                 page.UpdateUI();
-                Assert.Equal("1", Find(control, "l_validUpdates").Text);
+                // The first fix after enabling is the centre and restarts the count.
+                Assert.Equal("0", Find(control, "l_validUpdates").Text);
                 Assert.Equal("FIXED", Find(control, "l_correctionState").Text);
                 Assert.Equal("123.4 deg (ESE)", Find(control, "l_heading").Text);
                 Assert.Equal("1.21 - ★★★★☆ (Good)", Find(control, "l_satVisibility").Text);
@@ -104,13 +105,18 @@ namespace Tests.GPSDiagnosticTests
                 Ellipse first = Accuracy(control);
                 Assert.Equal(new[] { 0.0, 0.0, 0.12, 0.15 }, new[] { first.X, first.Y, first.RadiusX, first.RadiusY });
 
-                // 0.0001 deg north is 11.13 m; only the fifth fix after the first moves the ellipse.
+                // 0.0001 deg north is 11.13 m. The centre restarts the count, so the next fix moves the
+                // ellipse too, then only every fifth.
                 string north = Fix.Replace("52.0000000", "52.0001000");
-                for (int i = 0; i < 4; i++)
-                    TabHost.Line(north);
-                Assert.Same(first, Accuracy(control));
                 TabHost.Line(north);
-                Assert.Equal(11.132, Accuracy(control).Y, 3);
+                Ellipse second = Accuracy(control);
+                Assert.Equal(11.132, second.Y, 3);
+                string further = Fix.Replace("52.0000000", "52.0002000");
+                for (int i = 0; i < 4; i++)
+                    TabHost.Line(further);
+                Assert.Same(second, Accuracy(control));
+                TabHost.Line(further);
+                Assert.Equal(22.264, Accuracy(control).Y, 3);
 
                 Click(control, "b_resetAll");
                 TabHost.Line(north);
