@@ -7,15 +7,13 @@ using System.Windows.Forms;
 namespace FastColoredTextBoxNS
 {
     /// <summary>
-    /// Finds text in the text box, as typed or as a regular expression. Closing hides it, so the
-    /// next search keeps the text and choices.
+    /// Finds text in the text box as typed, ignoring case. Closing hides it, so the next search
+    /// keeps the text.
     /// </summary>
     internal class FindDialog : Form
     {
         private readonly FastColoredTextBox tb;
         private readonly TextBox findBox = new TextBox { Location = new Point(10, 10), Width = 280 };
-        private readonly CheckBox matchCaseBox = new CheckBox { Text = "Match case", Location = new Point(10, 40), AutoSize = true };
-        private readonly CheckBox regexBox = new CheckBox { Text = "Regex", Location = new Point(120, 40), AutoSize = true };
 
         public FindDialog(FastColoredTextBox tb)
         {
@@ -24,14 +22,14 @@ namespace FastColoredTextBoxNS
             FormBorderStyle = FormBorderStyle.FixedToolWindow;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(300, 100);
-            Button findButton = new Button { Text = "Find next", Location = new Point(130, 68), Width = 80 };
-            Button closeButton = new Button { Text = "Close", Location = new Point(215, 68), Width = 75 };
+            ClientSize = new Size(300, 72);
+            Button findButton = new Button { Text = "Find next", Location = new Point(130, 40), Width = 80 };
+            Button closeButton = new Button { Text = "Close", Location = new Point(215, 40), Width = 75 };
             findButton.Click += FindButton_Click;
             closeButton.Click += (sender, e) => Hide();
             AcceptButton = findButton;
             CancelButton = closeButton;
-            Controls.AddRange(new Control[] { findBox, matchCaseBox, regexBox, findButton, closeButton });
+            Controls.AddRange(new Control[] { findBox, findButton, closeButton });
         }
 
         public string FindText
@@ -42,16 +40,9 @@ namespace FastColoredTextBoxNS
 
         private void FindButton_Click(object sender, EventArgs e)
         {
-            try
+            if (!tb.Find(findBox.Text))
             {
-                if (!tb.Find(findBox.Text, regexBox.Checked, matchCaseBox.Checked))
-                {
-                    MessageBox.Show(this, "Not found: " + findBox.Text, "Find");
-                }
-            }
-            catch (ArgumentException error)
-            {
-                MessageBox.Show(this, error.Message, "Find");
+                MessageBox.Show(this, "Not found: " + findBox.Text, "Find");
             }
         }
 

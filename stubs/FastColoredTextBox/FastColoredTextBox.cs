@@ -97,17 +97,14 @@ namespace FastColoredTextBoxNS
         /// Hides the base property, which would turn on the control's own scroll bars.
         /// </summary>
         public new Size AutoScrollMinSize { get; set; }
+        public Brush BackBrush { get; set; }
         public Color BookmarkColor { get; set; }
         public int DefaultMarkerSize { get; set; }
         public bool HighlightFoldingIndicator { get; set; }
         public bool IsReplaceMode { get; set; }
+        public bool ReadOnly { get; set; }
         public int Zoom { get; set; } = 100;
         #endregion
-
-        /// <summary>
-        /// Fills the background instead of BackColor when set.
-        /// </summary>
-        public Brush BackBrush { get; set; }
 
         /// <summary>
         /// Laid over the text while the control is disabled.
@@ -149,7 +146,7 @@ namespace FastColoredTextBoxNS
         }
 
         /// <summary>
-        /// Hot keys, e.g. "Ctrl+C=Copy, Alt+F=FindChar": key names of System.Windows.Forms.Keys
+        /// Hot keys, e.g. "Ctrl+N=FindForward, Alt+F=FindChar": key names of System.Windows.Forms.Keys
         /// joined by '+' ("Ctrl" for Control), '=', an FCTBAction name.
         /// </summary>
         public string Hotkeys
@@ -171,11 +168,6 @@ namespace FastColoredTextBoxNS
                 }
             }
         }
-
-        /// <summary>
-        /// When false, typed characters go in at the caret.
-        /// </summary>
-        public bool ReadOnly { get; set; }
 
         public bool WordWrap
         {
@@ -305,16 +297,16 @@ namespace FastColoredTextBoxNS
         }
 
         /// <summary>
-        /// Finds the next match after the selection, going round to the top, and selects it.
-        /// Throws ArgumentException for a bad pattern.
+        /// Finds the text, ignoring case, after the selection, going round to the top, and
+        /// selects it.
         /// </summary>
-        internal bool Find(string pattern, bool isRegex, bool matchCase)
+        internal bool Find(string text)
         {
-            if (pattern == "")
+            if (text == "")
             {
                 return false;
             }
-            lastFind = new Regex(isRegex ? pattern : Regex.Escape(pattern), matchCase ? RegexOptions.None : RegexOptions.IgnoreCase);
+            lastFind = new Regex(Regex.Escape(text), RegexOptions.IgnoreCase);
             return FindNext(lastFind);
         }
 
@@ -564,33 +556,6 @@ namespace FastColoredTextBoxNS
                         FindNext(lastFind);
                     }
                     break;
-                case FCTBAction.Copy:
-                    if (SelectedText != "")
-                    {
-                        Clipboard.SetText(SelectedText);
-                    }
-                    break;
-                case FCTBAction.SelectAll:
-                    Select(new Place(0, 0), EndPlace);
-                    break;
-                case FCTBAction.GoFirstLine:
-                    ScrollTo(0, 0, true);
-                    break;
-                case FCTBAction.GoLastLine:
-                    ScrollTo(rows.Count, 0, true);
-                    break;
-                case FCTBAction.ScrollUp:
-                    ScrollTo(firstRow - 1, firstColumn, true);
-                    break;
-                case FCTBAction.ScrollDown:
-                    ScrollTo(firstRow + 1, firstColumn, true);
-                    break;
-                case FCTBAction.GoPageUp:
-                    ScrollTo(firstRow - VisibleRows, firstColumn, true);
-                    break;
-                case FCTBAction.GoPageDown:
-                    ScrollTo(firstRow + VisibleRows, firstColumn, true);
-                    break;
             }
         }
 
@@ -653,12 +618,6 @@ namespace FastColoredTextBoxNS
                 findCharWaiting = false;
                 FindNext(new Regex(Regex.Escape(e.KeyChar.ToString())));
             }
-            else if (!ReadOnly)
-            {
-                Range typed = InsertText(selectionEnd, e.KeyChar.ToString(), null);
-                Select(typed.End, typed.End);
-                OnTextChanged(new Range(this, new Place(0, typed.Start.iLine), typed.End));
-            }
             e.Handled = true;
         }
 
@@ -698,10 +657,6 @@ namespace FastColoredTextBoxNS
         protected override void OnPaint(PaintEventArgs e)
         {
             Graphics graphics = e.Graphics;
-            if (BackBrush != null)
-            {
-                graphics.FillRectangle(BackBrush, ClientRectangle);
-            }
             Place a = selectionStart < selectionEnd ? selectionStart : selectionEnd;
             Place b = selectionStart < selectionEnd ? selectionEnd : selectionStart;
             using (StringFormat numberFormat = new StringFormat(StringFormat.GenericTypographic) { Alignment = StringAlignment.Far })

@@ -170,15 +170,7 @@ namespace FastColoredTextBoxNS
     public enum FCTBAction
     {
         FindChar,
-        FindForward,
-        Copy,
-        SelectAll,
-        GoFirstLine,
-        GoLastLine,
-        ScrollUp,
-        ScrollDown,
-        GoPageUp,
-        GoPageDown
+        FindForward
     }
 
     public class ShortcutEventArgs : EventArgs

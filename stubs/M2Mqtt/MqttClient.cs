@@ -1,5 +1,5 @@
 // Stand-in for M2Mqtt's MqttClient (uPLibrary.Networking.M2Mqtt): only the members PointPerfectUI (007)
-// uses. A plain MQTT 3.1.1 client over TCP, or over TLS 1.2 with a client certificate.
+// uses. A plain MQTT 3.1.1 client over TLS 1.2 with a client certificate.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -23,6 +23,8 @@ namespace uPLibrary.Networking.M2Mqtt
     /// Topics given to Subscribe before Connect are subscribed once the broker accepts the
     /// connection. Received messages and the closing of the link are raised on the client's own
     /// receive thread. The broker's certificate is checked against the machine's trusted roots.
+    /// The link is always TLS (007 passes secure = true) and messages arrive at QoS 0 (the QoS 007
+    /// subscribes with).
     /// </summary>
     public class MqttClient
     {
@@ -30,7 +32,6 @@ namespace uPLibrary.Networking.M2Mqtt
 
         private readonly string _host;
         private readonly int _port;
-        private readonly bool _secure;
         private readonly X509Certificate _clientCert;
 
         private readonly List<string> _topics = new List<string>();
@@ -40,7 +41,6 @@ namespace uPLibrary.Networking.M2Mqtt
         private TcpClient _tcp;
         private Stream _stream;
         private Timer _keepAliveTimer;
-        private int _packetId = 0;
         private int _closed = 0;
         private volatile bool _connected;
 
@@ -59,21 +59,13 @@ namespace uPLibrary.Networking.M2Mqtt
         {
             _host = brokerHostName;
             _port = brokerPort;
-            _secure = secure;
             _clientCert = clientCert;
         }
 
         public void Subscribe(string[] topics, byte[] qosLevels)
         {
-            lock (_topics)
-            {
-                _topics.AddRange(topics);
-                _qosLevels.AddRange(qosLevels);
-            }
-            if (_connected)
-            {
-                SendSubscribe(topics, qosLevels);
-            }
+            _topics.AddRange(topics);
+            _qosLevels.AddRange(qosLevels);
         }
 
         public void Connect(string clientId)
@@ -83,19 +75,14 @@ namespace uPLibrary.Networking.M2Mqtt
             {
                 _tcp = new TcpClient();
                 _tcp.Connect(_host, _port);
-                Stream stream = _tcp.GetStream();
-                if (_secure)
+                SslStream ssl = new SslStream(_tcp.GetStream(), false);
+                X509CertificateCollection clientCerts = new X509CertificateCollection();
+                if (_clientCert != null)
                 {
-                    SslStream ssl = new SslStream(stream, false);
-                    X509CertificateCollection clientCerts = new X509CertificateCollection();
-                    if (_clientCert != null)
-                    {
-                        clientCerts.Add(_clientCert);
-                    }
-                    ssl.AuthenticateAsClient(_host, clientCerts, SslProtocols.Tls12, false);
-                    stream = ssl;
+                    clientCerts.Add(_clientCert);
                 }
-                _stream = stream;
+                ssl.AuthenticateAsClient(_host, clientCerts, SslProtocols.Tls12, false);
+                _stream = ssl;
 
                 // CONNECT: protocol name and level 4 (3.1.1), clean session, keep alive, client id.
                 List<byte> body = new List<byte>();
@@ -134,17 +121,7 @@ namespace uPLibrary.Networking.M2Mqtt
             receiveThread.Name = "MQTT receive " + clientId;
             receiveThread.Start();
 
-            string[] topics;
-            byte[] qos;
-            lock (_topics)
-            {
-                topics = _topics.ToArray();
-                qos = _qosLevels.ToArray();
-            }
-            if (topics.Length > 0)
-            {
-                SendSubscribe(topics, qos);
-            }
+            SendSubscribe(_topics.ToArray(), _qosLevels.ToArray());
             _keepAliveTimer = new Timer(SendPing, null, KEEP_ALIVE_SECONDS * 500, KEEP_ALIVE_SECONDS * 500);
         }
 
@@ -170,18 +147,14 @@ namespace uPLibrary.Networking.M2Mqtt
 
         private void SendSubscribe(string[] topics, byte[] qosLevels)
         {
+            // The one SUBSCRIBE of a connection carries packet identifier 1.
             List<byte> body = new List<byte>();
-            int id = Interlocked.Increment(ref _packetId) & 0xFFFF;
-            if (id == 0)
-            {
-                id = Interlocked.Increment(ref _packetId) & 0xFFFF;
-            }
-            body.Add((byte)(id >> 8));
-            body.Add((byte)(id & 0xFF));
+            body.Add(0);
+            body.Add(1);
             for (int i = 0; i < topics.Length; i++)
             {
                 AddString(body, topics[i]);
-                body.Add(i < qosLevels.Length ? qosLevels[i] : (byte)0);
+                body.Add(qosLevels[i]);
             }
             try
             {
@@ -220,15 +193,6 @@ namespace uPLibrary.Networking.M2Mqtt
                     int topicLength = (body[0] << 8) | body[1];
                     string topic = Encoding.UTF8.GetString(body, 2, topicLength);
                     int index = 2 + topicLength;
-                    int qos = (header >> 1) & 0x03;
-                    if (qos > 0)
-                    {
-                        if (qos == 1)
-                        {
-                            Send(0x40, new byte[] { body[index], body[index + 1] });
-                        }
-                        index += 2;
-                    }
                     byte[] payload = new byte[body.Length - index];
                     Array.Copy(body, index, payload, 0, payload.Length);
                     MqttMsgPublishReceived?.Invoke(this, new MqttMsgPublishEventArgs(topic, payload));

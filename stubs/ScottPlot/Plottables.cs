@@ -1,7 +1,6 @@
 // Stand-in for ScottPlot 4's plottables (namespace ScottPlot.Plottable) that 005_GPSDiagnosticUI
 // adds: scatter lines, ellipses, texts, crosshairs, and the DataStreamer type it declares.
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 
 namespace ScottPlot.Plottable
@@ -200,15 +199,13 @@ namespace ScottPlot.Plottable
     }
 
     /// <summary>
-    /// A series of values fed one at a time.
+    /// A series of values fed one at a time. 005 never creates one and nothing reads the values,
+    /// so Add keeps none.
     /// </summary>
     public class DataStreamer
     {
-        public List<double> Values { get; } = new List<double>();
-
         public void Add(double value)
         {
-            Values.Add(value);
         }
     }
 }

@@ -80,9 +80,7 @@ class Device:
             "sim_id": "8944500102198304826",
             "debug_tags": {"dGPS": 0, "dIMU": 1, "dCAN": 2, "dSFB": 3, "dNTRIP": 4, "dBT": 5},
             "debug_mask": 0,
-            "debug_enabled": False,
             "bt_debug_enabled": False,
-            "restarts": 0,
         }
 
     def send(self, line):
@@ -178,14 +176,11 @@ def serial_request(dev, tags, line):
 def restart(dev, tags, line):
     # A restart clears what the toolbox switched on and announces the firmware again.
     dev.state["debug_mask"] = 0
-    dev.state["debug_enabled"] = False
     dev.state["bt_debug_enabled"] = False
-    dev.state["restarts"] += 1
     dev.send("$VERSION," + dev.state["bridge_version"])
 
 
 def debug_enabled(dev, tags, line):
-    dev.state["debug_enabled"] = True
     dev.send("$DEBUG_ENABLED,1")
 
 

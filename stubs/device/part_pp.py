@@ -21,8 +21,6 @@ def init(dev):
         "region": 1,
         "d9s": 1545260000,
         "btpp_frames": 0,
-        "btpp_bytes": 0,
-        "btpp_bad": 0,
     }
 
 
@@ -82,9 +80,6 @@ def btpp(dev, tags, line):
         pp = dev.state["pp"]
         total = sum(data) & 0xFFFF
         pp["btpp_frames"] += 1
-        pp["btpp_bytes"] += len(data)
-        if total != expected:
-            pp["btpp_bad"] += 1
         print("pp: $BTPP frame %d, %d bytes, sum %X %s" % (pp["btpp_frames"], len(data), total,
               "ok" if total == expected else "BAD (header %X)" % expected), flush=True)
 

@@ -173,13 +173,13 @@ class ApiHandler(http.server.BaseHTTPRequestHandler):
 
     @staticmethod
     def search(things, query):
-        found = [t for t in things if query.get("query", "*") == "*" or query.get("query", "") in t["name"]]
+        # The toolbox asks for every thing ("*"), by name ascending, from offset 0.
+        found = list(things)
         for f in query.get("filters") or []:
             if f.get("filterField") == "STATE":
                 found = [t for t in found if t["state"] == f.get("value")]
-        found.sort(key=lambda t: t["name"], reverse=query.get("sortDirection") == "DESC")
-        offset = int(query.get("offset", 0))
-        found = found[offset:offset + int(query.get("count", 50))]
+        found.sort(key=lambda t: t["name"])
+        found = found[:int(query.get("count", 50))]
         return [{"givenName": t["name"], "entityId": "device:" + t["id"], "state": t["state"]} for t in found]
 
     def reply(self, code, obj):
