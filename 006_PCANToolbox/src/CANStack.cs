@@ -50,13 +50,13 @@ namespace PCANToolbox
         }
 
         /// <summary>
-        /// Returns true whenever the PGN matches, even if a duplicate was not added. Contains uses
-        /// CANData.Equals, so a message with the same full header already in the stack is skipped.
+        /// Returns true whenever the PGN matches, even if a duplicate was not added. Repeats are stacked;
+        /// only a true duplicate (the same full header at the same time) is skipped.
         /// </summary>
         public bool Add(CANTracer canData)
         {
             if (!Id.Equals(canData.Id)) return false;
-            if (!stack.Contains(canData))
+            if (!stack.Any(t => t.Equals(canData) && t.TimeStamp == canData.TimeStamp))
                 stack.Add(canData);
             return true;
         }

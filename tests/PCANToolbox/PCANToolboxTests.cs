@@ -83,10 +83,10 @@ namespace Tests.PCANToolboxTests
         {
             CANStack stack = new CANStack(new CANTracer("18FEF100", "FF", 0));
             Assert.Equal(0, stack.Frequency);
-            Assert.True(stack.Add(new CANTracer("18FEF101", "FF", 100)));
+            Assert.True(stack.Add(new CANTracer("18FEF100", "FF", 100)));
             Assert.True(stack.Add(new CANTracer("0CFEF117", "FF", 250)));
-            // A header already in the stack is not added again; another PGN is not this stack's.
-            Assert.True(stack.Add(new CANTracer("18FEF100", "FF", 400)));
+            // The same header at the same time is a duplicate; another PGN is not this stack's.
+            Assert.True(stack.Add(new CANTracer("18FEF100", "FF", 100)));
             Assert.False(stack.Add(new CANTracer("18F00400", "FF", 300)));
 
             Assert.Equal(3, stack.Count);
