@@ -459,9 +459,9 @@ namespace SFBUI
             this.nextBtn.Text = "Enter Directory";
             this.nextBtn.Click += new System.EventHandler(this.NextBtn_Click);
             this.nextBtn.UseVisualStyleBackColor = true;
-            this.rifBtn.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
-            this.rifBtn.Location = new System.Drawing.Point(216, 297);
-            this.rifBtn.Size = new System.Drawing.Size(66, 24);
+            this.rifBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.rifBtn.Location = new System.Drawing.Point(406, 0);
+            this.rifBtn.Size = new System.Drawing.Size(80, 20);
             this.rifBtn.Text = "Clean Up";
             this.rifBtn.Click += new System.EventHandler(this.RifBtn_Click);
             // 

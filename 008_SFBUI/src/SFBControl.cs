@@ -291,6 +291,7 @@ namespace SFBUI
                         this.Invoke(new Action(() =>
                         {
                             //update the data, but screen is flickering, so update on the UI thread instead
+                            _filesSource.Position = 0;
                             _filesSource.DataSource = _SFB.RetreivedFiles.OrderBy(f => f.FileName).ToList();
                             _filesSource.ResetBindings(true);
                             processTextbox.Text = e.Reason;
@@ -372,7 +373,7 @@ namespace SFBUI
                         try
                         {
                             //by default, put into notepad
-                            Process.Start("notepad.exe", openFileLocation);
+                            Process.Start("notepad.exe", "\"" + openFileLocation + "\"");
                         }
                         catch (Exception ex)
                         {

@@ -46,6 +46,8 @@ namespace Tests.SFBTests
         private void SelectRow(int row)
         {
             DataGridView grid = Field<DataGridView>("fileStructureGrid");
+            // As a click: the row's first cell becomes current (the binding source's position) and the row is selected.
+            grid.CurrentCell = grid.Rows[row].Cells[0];
             grid.ClearSelection();
             grid.Rows[row].Selected = true;
         }
@@ -115,22 +117,24 @@ namespace Tests.SFBTests
             Assert.Equal("Process Failed!", Field<TextBox>("processTextbox").Text);
             Assert.Equal("$SFB,fs,LIST,/", sent.Last());
             Reply("$SFB,fs,ITEM,a.csv,1300,FILE");
-            Reply("$SFB,fs,LIST,/,1");
+            Reply("$SFB,fs,ITEM,b.csv,10,FILE");
+            Reply("$SFB,fs,LIST,/,2");
             Reply("$SFB,fs,SPACE,16777216,16775916");
 
-            SelectRow(0);
+            // The last row goes: the shorter listing replaces the grid's rows, and a row can be chosen.
+            SelectRow(1);
             Click("delFileBtn");
-            Reply("$SFB,fs,DEL,/a.csv");
+            Reply("$SFB,fs,DEL,/b.csv");
             Assert.Equal("File Deletion Complete!", Field<TextBox>("processTextbox").Text);
-            Reply("$SFB,fs,ITEM,b.csv,10,FILE");
+            Reply("$SFB,fs,ITEM,a.csv,1300,FILE");
             Reply("$SFB,fs,LIST,/,1");
             Reply("$SFB,fs,SPACE,16777216,16775916");
 
             SelectRow(0);
             Field<TextBox>("renameTextbox").Text = "c.csv";
             Click("renameFileBtn");
-            Assert.Equal("$SFB,fs,REN,/b.csv,/c.csv", sent.Last());
-            Reply("$SFB,fs,REN,/b.csv,/c.csv");
+            Assert.Equal("$SFB,fs,REN,/a.csv,/c.csv", sent.Last());
+            Reply("$SFB,fs,REN,/a.csv,/c.csv");
             Assert.Equal("Renamed to /c.csv", Field<TextBox>("processTextbox").Text);
             Reply("$SFB,fs,LIST,/,0");
             Reply("$SFB,fs,SPACE,16777216,16775916");
