@@ -40,7 +40,7 @@ namespace GenericUILib
         public static CrashDetector.MbedCrashDetector crashDetector = new CrashDetector.MbedCrashDetector();
 
         public static bool ActiveMode = true;
-        public static bool powerSavingMode = false;
+        public static bool powerSavingMode => _OnConnectOption.PowerSavingMode;
         public static Point formLocationCenter;
 
         /// <summary>

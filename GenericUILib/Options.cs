@@ -61,10 +61,12 @@ namespace GenericUILib
     }
 
     /// <summary>
-    /// What happens when a link opens.
+    /// What happens when a link opens, and power saving while it runs: only the selected tab is
+    /// refreshed, and a tab cannot be left while it runs a transfer.
     /// </summary>
     public class OnConnectOptions : Options
     {
         public bool EnableDebugOnConnect = true;
+        public bool PowerSavingMode = false;
     }
 }

@@ -93,6 +93,7 @@ namespace Tests.MainWindowTests
             foreach (object options in _oldRegistered)
                 _registered.Add(options);
             GeneralLib.isDeveloper = _oldDeveloper;
+            GeneralLib._OnConnectOption.PowerSavingMode = false;
             GeneralLib.tabControl = _oldTabControl;
             GeneralLib.CurrentTab = null;
             GeneralLib.initLocation = null;
@@ -166,6 +167,37 @@ namespace Tests.MainWindowTests
                 window.Call("ManageConnection", window.Form, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 Assert.True(window.PumpUntil(() => status.Text == "User Disconnected"));
                 Assert.Equal(Color.Gray, window.Get<ToolStripStatusLabel>("stripConnectionIndicator").BackColor);
+            }
+        }
+
+        [Fact]
+        public void PowerSavingKeepsATabSelectedWhileItsTransferRuns()
+        {
+            using (MainWindow window = new MainWindow())
+            {
+                GeneralLib.GiveTempClearance();
+                window.Call("ConnectionItem_Click", new ToolStripButton(_device.ComName), EventArgs.Empty);
+                TabControl tabs = window.Get<TabControl>("uiTabControl");
+                TabPage sfbTab = window.Get<TabPage>("sfbTab");
+                tabs.SelectedTab = sfbTab;
+                SFBUI.SFBControl sfb = window.Get<SFBUI.SFBControl>("sfbControl1");
+                Assert.True(window.PumpUntil(() => Field<ComboBox>(sfb, "sfbDropdown").Items.Count > 0 && !sfb.ProcessRunning));
+
+                Directory.CreateDirectory(window.SavePath);
+                string pcFile = Path.Combine(window.SavePath, "up.bin");
+                File.WriteAllBytes(pcFile, new byte[5000]);
+                typeof(SFBUI.SFBControl).GetMethod("AddPCFiles", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sfb, new object[] { new[] { pcFile } });
+                sfb.ConstantUIUpdate();
+                Field<Button>(sfb, "sendFilesBtn").PerformClick();
+                Assert.True(sfb.ProcessRunning);
+
+                GeneralLib._OnConnectOption.PowerSavingMode = true;
+                tabs.SelectedIndex = 0;
+                Assert.Same(sfbTab, tabs.SelectedTab);
+                GeneralLib._OnConnectOption.PowerSavingMode = false;
+                tabs.SelectedIndex = 0;
+                Assert.NotSame(sfbTab, tabs.SelectedTab);
+                Assert.True(window.PumpUntil(() => !sfb.ProcessRunning));
             }
         }
 
