@@ -349,7 +349,7 @@ namespace PelraNia
             // Example: 150.4 s shows "2 min 30s". At or below one minute only seconds are shown,
             // so exactly 60 s still reads "60s".
             if (_timeOnSw.Elapsed.TotalMinutes > 1)
-                runTimeStatus.Text = string.Format("{0:N0} min {1:N0}s", Math.Floor(_timeOnSw.Elapsed.TotalMinutes), _timeOnSw.Elapsed.TotalSeconds % 60);
+                runTimeStatus.Text = string.Format("{0:N0} min {1:N0}s", Math.Floor(_timeOnSw.Elapsed.TotalMinutes), Math.Floor(_timeOnSw.Elapsed.TotalSeconds % 60));
             else
                 runTimeStatus.Text = string.Format("{0:N0}s", _timeOnSw.Elapsed.TotalSeconds);
 

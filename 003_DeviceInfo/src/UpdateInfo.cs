@@ -65,6 +65,7 @@ namespace DeviceInfo
             catch(IOException e)
             {
                 System.Console.WriteLine("Can not start download. File System Error: " + e.Message);
+                ErrorMessages = "Can not start download. File System Error: " + e.Message;
                 return false;
             }
 
@@ -73,6 +74,7 @@ namespace DeviceInfo
             //Attatch Events
             webClient.DownloadProgressChanged += downloadProgressChanged;
             webClient.DownloadFileCompleted += downloadComplete;
+            webClient.DownloadFileCompleted += (sender, e) => webClient.Dispose();
             try
             {
                 webClient.DownloadFileAsync(new Uri(GetDownloadLink()), DownloadPath);
@@ -80,6 +82,7 @@ namespace DeviceInfo
             catch (WebException e)
             {
                 ErrorMessages = "Can not start download. Reason: " + e.Message;
+                webClient.Dispose();
                 return false;
             }
             return true;
@@ -98,11 +101,10 @@ namespace DeviceInfo
                 return Product.UnzipStatus.NoFileFound;
             }
 
-            if (Directory.Exists(UnzippedPath))
-                Directory.Delete(UnzippedPath, true);
-
             try
             {
+                if (Directory.Exists(UnzippedPath))
+                    Directory.Delete(UnzippedPath, true);
                 ZipFile.ExtractToDirectory(zipFilePath, UnzippedPath);
             }
             catch(Exception e) when (e is IOException || e is InvalidDataException)

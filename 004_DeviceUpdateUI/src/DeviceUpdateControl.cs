@@ -227,11 +227,11 @@ namespace DeviceUpdateUI {
         /// transferToDir are moved into a per-product recovery folder first, then the update files
         /// are copied in.
         /// </summary>
-        private void TransferFiles(string transferToDir) {
+        private bool TransferFiles(string transferToDir) {
             FileInfo[] files = PullUpdateFiles();
 
             if (files == null) {
-                return;
+                return false;
             }
 
             string SAVE_PATH = GenericUILib.GeneralLib.SAVE_FILES_PATH + @"\RECOVERY\" + _SelectedUpdate._Product._target;
@@ -246,7 +246,7 @@ namespace DeviceUpdateUI {
                     if (lastSaved.AddMonths(1) > DateTime.Now) {
                         if (MessageBox.Show("Recovery Files were saved from the last Update, Do you want to overwrite them?", "Waring Recovery Files Present", MessageBoxButtons.YesNo) == DialogResult.No) {
                             startUploadTextbox.Text = "Recovery Files Located at: " + SAVE_PATH;
-                            return;
+                            return false;
                         }
                     }
                 }
@@ -276,6 +276,7 @@ namespace DeviceUpdateUI {
                 File.Copy(info.FullName, targetPath);
             }
             startUploadTextbox.Text = "Files Transfered Successfully";
+            return true;
         }
 
         /// <summary>
@@ -328,7 +329,9 @@ namespace DeviceUpdateUI {
                 }
                 startUploadTextbox.Text = "Pushing Files to (" + driveList[0].VolumeLabel + ")" + driveList[0].Name;
                 progressBar.Value = 0;
-                TransferFiles(driveList[0].Name);
+                if (!TransferFiles(driveList[0].Name)) {
+                    return;
+                }
                 progressBar.Value = 100;
                 startUploadTextbox.Text = "File Transfer Complete to (" + driveList[0].VolumeLabel + ")" + driveList[0].Name;
 
@@ -342,6 +345,7 @@ namespace DeviceUpdateUI {
                 return;
             }
             updateFiles.Clear(); // Clear any pre-existing list of files
+            updateAttempts = 0;
 
             FileInfo[] files = PullUpdateFiles();
             if (files == null) { return; }
@@ -414,7 +418,9 @@ namespace DeviceUpdateUI {
         private bool UploadNextFile() {
             KeyValuePair<string, byte[]> pair = updateFiles.ElementAt(currentFile);
             if (!updateSFB.UploadFile(pair.Key, pair.Value.ToList())) {
-                startUploadTextbox.Text = "Cannot Upload File! Toolbox Busy. Status: " + SFBLib.ConvertStateToString(updateSFB.State).ToLower() + "!";
+                this.Invoke((Action)(() => {
+                    startUploadTextbox.Text = "Cannot Upload File! Toolbox Busy. Status: " + SFBLib.ConvertStateToString(updateSFB.State).ToLower() + "!";
+                }));
                 return false;
             }
             return true;
@@ -434,7 +440,7 @@ namespace DeviceUpdateUI {
                     break;
                 case SFBState.READY_FOR_NEXT_PACKAGE:
                     // Post-increment, so with MAX_UPDATE_ATTEMPTS at 5 there are at most five
-                    // resends in total.
+                    // resends in one update.
                     if (updateAttempts++ < MAX_UPDATE_ATTEMPTS) {
                         UploadNextFile(); // Automatically resend the last file as there was an error
                     }
@@ -696,7 +702,7 @@ namespace DeviceUpdateUI {
                 string downloadFoler = folderBrowser.SelectedPath + Path.DirectorySeparatorChar + "Update" + _SelectedUpdate._Product.UpdateFolderStructure;
 
                 if (System.IO.Directory.Exists(downloadFoler + @"\Update")) {
-                    System.IO.Directory.Delete(folderBrowser.SelectedPath, true);
+                    System.IO.Directory.Delete(downloadFoler + @"\Update", true);
                 }
                 System.IO.Directory.CreateDirectory(downloadFoler);
 

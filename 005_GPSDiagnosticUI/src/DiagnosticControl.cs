@@ -410,7 +410,7 @@ namespace GPSDiagnosticUI
             {
                 //Removes the ellipse so it "Moves" and shows the latest accuracy data
                 sp_driftSmall.Plot.Remove(totalAccuracy);
-                totalAccuracy = sp_driftSmall.Plot.AddEllipse(x, y, northAccuracy, eastAccuracy, Color.Red, 1, ScottPlot.LineStyle.DashDotDot);
+                totalAccuracy = sp_driftSmall.Plot.AddEllipse(x, y, eastAccuracy, northAccuracy, Color.Red, 1, ScottPlot.LineStyle.DashDotDot);
             }        
 
             //Assigns the current array position in meters

@@ -354,9 +354,9 @@ namespace PCANToolbox
 
 				int b = (int)SPStartBit - 1;
 
-				// Worked example: SPStartBit 3 gives b = 2, then 2*8 + (int)((3 - 2)*10) - 1 = 16
-				// + 10 - 1 = 25. Both casts truncate toward zero.
-				StartBit = (b * 8) + (int)((SPStartBit - b) * 10) - 1;
+				// Worked example: SPStartBit 2.3 (byte 2, bit 3) gives b = 1, then 1*8 + 3 - 1 = 10.
+				// The bit digit is rounded, as 2.3 - 2 is slightly below 0.3 in a double.
+				StartBit = (b * 8) + (int)Math.Round((SPStartBit - (b + 1)) * 10) - 1;
 
 			}
 			// The text columns are stored whether or not the numeric parse succeeded, so
@@ -414,7 +414,7 @@ namespace PCANToolbox
 					((SlotName == "") ? "" : "SlotName: " + SlotName + ((SlotIdentifier == "") ? "" : " (ID: " + SlotIdentifier + ")") + "\r\n") +
 					((DataRange == "") ? "" : "Data Range: " + DataRange + "\r\n") +
 					((OperationalRange == "") ? "" : "Operational Range: " + OperationalRange + "\r\n") +
-					((CanParse) ? "" : "Start Bit: " + SPStartBit + "\r\n") +
+					((!CanParse) ? "" : "Start Bit: " + SPStartBit + "\r\n") +
 					((SPNLength == "") ? "" : "SP Length: " + SPNLength + "\r\n") +
 					((Resolution == "") ? "" : "Scale: " + Resolution + "\r\n") +
 					((Offset == "") ? "" : "Offset: " + Offset + "\r\n");

@@ -29,6 +29,7 @@ namespace Tests.DeviceUpdateUITests
         readonly string folder = Path.Combine(Path.GetTempPath(), "devupdate-test-" + Path.GetRandomFileName());
         ulong freeSpace = 8000000;
         string zipToOpen;
+        string folderToSave;
 
         public DeviceUpdateControlTests()
         {
@@ -96,6 +97,13 @@ namespace Tests.DeviceUpdateUITests
         {
             foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible).ToList())
             {
+                // Save Files' folder dialog: the chosen folder is folderToSave.
+                if (dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(dialog) is FolderBrowserDialog browser)
+                {
+                    browser.SelectedPath = folderToSave;
+                    dialog.DialogResult = DialogResult.OK;
+                    continue;
+                }
                 if (dialog is DeviceSelectionForm selection)
                 {
                     Find<TextBox>(selection, "zipPathTextBox").Text = zipToOpen;
@@ -169,6 +177,20 @@ namespace Tests.DeviceUpdateUITests
             Assert.Equal("Transfer Complete!", Text("uploadProgressLabel"));
             Assert.Equal(new[] { "Warning!", "File Transfer Complete" }, messageBoxes);
             Assert.Equal("$RESTART", sent.Last());
+        }
+
+        [Fact]
+        public void SavedUpdateFilesLeaveTheChosenFoldersOtherFiles()
+        {
+            SelectZip("Firmware/gx2_5.bin", "Firmware/f9p132.bin");
+            control.DownloadFileCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(null, false, null));
+            folderToSave = Path.Combine(folder, "chosen");
+            Directory.CreateDirectory(Path.Combine(folderToSave, "Update", "Firmware", "Update"));
+            File.WriteAllText(Path.Combine(folderToSave, "mine.txt"), "kept");
+            Find<Button>(control, "unzipDownloadBtn").PerformClick();
+
+            Assert.True(File.Exists(Path.Combine(folderToSave, "mine.txt")));
+            Assert.Equal(new[] { "f9p132.bin", "gx2_5.bin" }, Directory.GetFiles(Path.Combine(folderToSave, "Update", "Firmware")).Select(Path.GetFileName).OrderBy(n => n));
         }
 
         [Fact]

@@ -102,8 +102,9 @@ namespace Tests.GPSDiagnosticTests
                 page.UpdateUI();
 
                 TabHost.Line(Fix);
+                // East-west (x) is 150 mm wide, north-south (y) 120 mm.
                 Ellipse first = Accuracy(control);
-                Assert.Equal(new[] { 0.0, 0.0, 0.12, 0.15 }, new[] { first.X, first.Y, first.RadiusX, first.RadiusY });
+                Assert.Equal(new[] { 0.0, 0.0, 0.15, 0.12 }, new[] { first.X, first.Y, first.RadiusX, first.RadiusY });
 
                 // 0.0001 deg north is 11.13 m. The centre restarts the count, so the next fix moves the
                 // ellipse too, then only every fifth.

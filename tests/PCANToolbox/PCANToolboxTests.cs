@@ -70,12 +70,14 @@ namespace Tests.PCANToolboxTests
                 "(86) Cruise Control Set Speed = 60 km/h | Bits: 40 to 48",
                 "(597) Brake Switch = (01) Brake pedal depressed | Bits: 26 to 28",
             }, decoded);
+            Assert.Contains("Start Bit: 2.1\r\n", CANBusLookup.SPNLookup(65265, 84).ExtendedNotes);
 
             // A variable-length field has no numbers to parse.
             ParsedSPNData software = new ParsedSPNData(CANBusLookup.SPNLookup(65242, 234), data.Data);
             Assert.False(software.UsedSPN.CanParse);
             Assert.Equal("N/A", software.SPNDisplayValue);
             Assert.Equal("N/A", software.DataLocation);
+            Assert.DoesNotContain("Start Bit", software.UsedSPN.ExtendedNotes);
         }
 
         [Fact]
