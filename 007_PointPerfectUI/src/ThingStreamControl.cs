@@ -91,6 +91,8 @@ namespace PointPerfectUI
             StartStreamBtn.Text = _StreamRunning ? "Stop Stream" : "Start Stream";
             if (_StreamRunning)
             {
+                // The MQTT thread writes the counts under the same lock.
+                lock (MessageCounts)
                 foreach (var pair in MessageCounts)
                 {
                     bool topicFound = false;
@@ -286,12 +288,13 @@ namespace PointPerfectUI
                 if (_PPThings.Count != 0)
                 {
                     GetThingStreamFrequencies();
-                    while (mqttFrequencyRequests != 0)
+                    Stopwatch frequencyWait = Stopwatch.StartNew();
+                    while (mqttFrequencyRequests != 0 && frequencyWait.Elapsed.TotalSeconds < 10)
                     {
                         // Maps the share of answered requests onto 65-100. With 4 requests and 1
                         // still pending this gives 65 + 35*3/4 = 91 in integer math. The loop
                         // spins until every client connected in LoadFrequencies has received its
-                        // reply.
+                        // reply, or for at most 10 s, as a client can lose its link or get none.
                         prog = 65 + 35 * (maxFrequencyRequests - mqttFrequencyRequests) / maxFrequencyRequests;
                         UpdateCredentialProgress(prog);
                         Thread.Sleep(10);
@@ -483,6 +486,7 @@ namespace PointPerfectUI
         private void GetThingStreamFrequencies()
         {
             maxFrequencyRequests = 0;
+            mqttFrequencyRequests = 0;
             foreach (PointPerfectThing item in _PPThings)
             {
                 LoadFrequencies(item);
@@ -502,11 +506,11 @@ namespace PointPerfectUI
             uPLibrary.Networking.M2Mqtt.MqttClient mqttClient =
                 new uPLibrary.Networking.M2Mqtt.MqttClient(ppt.brokerHost, ppt.brokerPort, true,
                     rootCert, pfxCert, uPLibrary.Networking.M2Mqtt.MqttSslProtocols.TLSv1_2);
-            mqttClient.Subscribe(new string[] { "/pp/frequencies/Lb" }, new byte[] { 0 });
             mqttClient.MqttMsgPublishReceived += Mqtt_MqttMsgPublishReceived;
             try
             {
                 mqttClient.Connect(ppt.ClientID);
+                mqttClient.Subscribe(new string[] { "/pp/frequencies/Lb" }, new byte[] { 0 });
             }
             catch (Exception ex)
             {
@@ -800,7 +804,7 @@ namespace PointPerfectUI
             accountDataCheckbox.Checked = ppt != null && ppt.Certificate != null;
             mqttKeyCheckbox.Checked = ppt?.SupportsMQTT ?? false;
             certificateKeyCheckbox.Checked = File.Exists("PP_Root.cer");
-            streamingGroupbox.Enabled = (ppt != null) && ppt.SupportsMQTT && certificateKeyCheckbox.Checked;
+            streamingGroupbox.Enabled = (ppt != null) && ppt.SupportsMQTT && certificateKeyCheckbox.Checked && accountDataCheckbox.Checked;
         }
         #endregion
 
@@ -837,10 +841,10 @@ namespace PointPerfectUI
                 MessageCounts[topic] = 0;
             }
 
-            _MqttClient.Subscribe(topics, subscriptionQos);
             try
             {
                 _MqttClient.Connect(PPThing.ClientID);
+                _MqttClient.Subscribe(topics, subscriptionQos);
             }
             catch(uPLibrary.Networking.M2Mqtt.Exceptions.MqttConnectionException mex)
             {
@@ -871,9 +875,8 @@ namespace PointPerfectUI
         private void _MqttClient_MqttMsgPublishReceived(object sender, uPLibrary.Networking.M2Mqtt.Messages.MqttMsgPublishEventArgs e)
         {
             string Message = Encoding.UTF8.GetString(e.Message);
-            // Counts characters of the UTF-8 decoded text, which can differ from e.Message.Length
-            // when the payload holds non-ASCII bytes.
-            Interlocked.Add(ref _streamByteCounter, Message.Length);
+            // Counts the payload's bytes, not the characters of its decoded text.
+            Interlocked.Add(ref _streamByteCounter, e.Message.Length);
 
             // This handler runs on the M2Mqtt receive thread, not the UI thread.
             lock (MessageCounts)
@@ -958,7 +961,7 @@ namespace PointPerfectUI
                         // ulong.Parse on load, so that thing is dropped.
                         w.Write(",KeyData:" + ppt.DeviceName + ":" + ppt.DeviceID + ":" +
                             string.Format("{0}:{1}:", ppt.SupportsMQTT, ppt.SupportsLBand) +
-                            string.Format("{0}:{1}:{2}:", ppt?.dynamicKeys?.current?.value, ppt?.dynamicKeys?.current.start, ppt?.dynamicKeys?.current?.duration) +
+                            string.Format("{0}:{1}:{2}:", ppt?.dynamicKeys?.current?.value, ppt?.dynamicKeys?.current?.start, ppt?.dynamicKeys?.current?.duration) +
                             string.Format("{0}:{1}:{2}", ppt?.dynamicKeys?.next?.value, ppt?.dynamicKeys?.next?.start, ppt?.dynamicKeys?.next?.duration));
                         if (ppt.frequencies != null)
                         {
@@ -1225,7 +1228,7 @@ namespace PointPerfectUI
         private void SetCrgKeyBtn_Click(object sender, EventArgs e)
         {
             PointPerfectThing ppt = ppThingDropdown.SelectedItem as PointPerfectThing;
-            if (ppt == null)
+            if (ppt?.dynamicKeys?.current == null || ppt.dynamicKeys.next == null)
             {
                 return;
             }
@@ -1252,7 +1255,7 @@ namespace PointPerfectUI
             // Region and frequency are written and then read back, so the display shows what the
             // receiver reports.
             GeneralLib.SendData(
-                $"$PP_REGION,{(int)region.Code}\r\n$PP_D9S,{freq.CurrentFrequency}\r\n$PP_REGION?\r\n$PP_D9S?");
+                $"$PP_REGION,{(int)region.Code}\r\n" + (freq == null ? "" : $"$PP_D9S,{freq.CurrentFrequency}\r\n") + "$PP_REGION?\r\n$PP_D9S?");
 
             _crgFrequency = 0;
             _crgRegion = null;

@@ -15,6 +15,17 @@ namespace uPLibrary.Networking.M2Mqtt.Exceptions
         {
         }
     }
+
+    /// <summary>
+    /// Thrown when a message cannot be sent, e.g. by Subscribe on a client that is not connected.
+    /// </summary>
+    public class MqttCommunicationException : Exception
+    {
+        public MqttCommunicationException(Exception e)
+            : base(String.Empty, e)
+        {
+        }
+    }
 }
 
 namespace uPLibrary.Networking.M2Mqtt.Messages

@@ -20,9 +20,10 @@ namespace uPLibrary.Networking.M2Mqtt
     }
 
     /// <summary>
-    /// Topics given to Subscribe before Connect are subscribed once the broker accepts the
-    /// connection. Received messages and the closing of the link are raised on the client's own
-    /// receive thread. The broker's certificate is checked against the machine's trusted roots.
+    /// Subscribe needs a connected client: before Connect it throws MqttCommunicationException, as
+    /// M2Mqtt does (it has no link to send on). Received messages and the closing of the link are
+    /// raised on the client's own receive thread. The broker's certificate is checked against the
+    /// machine's trusted roots.
     /// The link is always TLS (007 passes secure = true) and messages arrive at QoS 0 (the QoS 007
     /// subscribes with).
     /// </summary>
@@ -34,8 +35,6 @@ namespace uPLibrary.Networking.M2Mqtt
         private readonly int _port;
         private readonly X509Certificate _clientCert;
 
-        private readonly List<string> _topics = new List<string>();
-        private readonly List<byte> _qosLevels = new List<byte>();
         private readonly object _writeLock = new object();
 
         private TcpClient _tcp;
@@ -64,8 +63,11 @@ namespace uPLibrary.Networking.M2Mqtt
 
         public void Subscribe(string[] topics, byte[] qosLevels)
         {
-            _topics.AddRange(topics);
-            _qosLevels.AddRange(qosLevels);
+            if (!_connected)
+            {
+                throw new MqttCommunicationException(new IOException("The client is not connected"));
+            }
+            SendSubscribe(topics, qosLevels);
         }
 
         public void Connect(string clientId)
@@ -121,7 +123,6 @@ namespace uPLibrary.Networking.M2Mqtt
             receiveThread.Name = "MQTT receive " + clientId;
             receiveThread.Start();
 
-            SendSubscribe(_topics.ToArray(), _qosLevels.ToArray());
             _keepAliveTimer = new Timer(SendPing, null, KEEP_ALIVE_SECONDS * 500, KEEP_ALIVE_SECONDS * 500);
         }
 

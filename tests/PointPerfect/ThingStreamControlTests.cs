@@ -179,6 +179,17 @@ namespace Tests.PointPerfect
                 "$PP_SPARTN_KEY,1,1700000000000,2419200000,aa11\r\n$PP_SPARTN_KEY,2,1702419200000,2419200000,bb22\r\n",
                 "$PP_REGION,1\r\n$PP_D9S,1545260000\r\n$PP_REGION?\r\n$PP_D9S?",
             }, _sent);
+
+            // A thing without a next key or a frequency for the region: no keys, and the region alone.
+            PointPerfectThing bare = ParseThing();
+            bare.dynamicKeys.next = null;
+            Select(bare, "Europe");
+            _sent.Clear();
+
+            Call(_control, "SetCrgKeyBtn_Click", null, EventArgs.Empty);
+            Call(_control, "SetCrgRegionBtn_Click", null, EventArgs.Empty);
+
+            Assert.Equal(new object[] { "$PP_REGION,1\r\n$PP_REGION?\r\n$PP_D9S?" }, _sent);
         }
 
         [Fact]
@@ -198,7 +209,37 @@ namespace Tests.PointPerfect
         }
 
         [Fact]
-        public void StartStreamReportsAnUnreachableBroker()
+        public void MessageCountsShowWhileMessagesArrive()
+        {
+            // The receive thread counts messages while the UI timer shows the counts.
+            typeof(ThingStreamControl).GetField("_StreamRunning", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(_control, true);
+            var message = new MqttMsgPublishEventArgs("/pp/ip/eu", new byte[] { 1 });
+            Call(_control, "_MqttClient_MqttMsgPublishReceived", null, message);
+            bool done = false;
+            int received = 1;
+            var mqtt = new System.Threading.Thread(() =>
+            {
+                for (; !done; received++) Call(_control, "_MqttClient_MqttMsgPublishReceived", null, message);
+            });
+            mqtt.Start();
+            try
+            {
+                for (int i = 0; i < 500; i++) _control.ConstantUIUpdate();
+            }
+            finally
+            {
+                done = true;
+                mqtt.Join();
+            }
+            _control.ConstantUIUpdate();
+
+            DataGridViewRow row = Field<DataGridView>(_control, "topicMessageCountGrid").Rows[0];
+            Assert.Equal("/pp/ip/eu", row.Cells["topicColumn"].Value);
+            Assert.Equal(received, row.Cells["messageCountColumn"].Value);
+        }
+
+        [Fact]
+        public void StartStreamAndFrequencyLoadReportAnUnreachableBroker()
         {
             // A self-signed certificate stands in for both the thing's and the root (PP_Root.cer).
             const string CERT = "-----BEGIN CERTIFICATE-----\n" +
@@ -237,6 +278,10 @@ namespace Tests.PointPerfect
             File.WriteAllText("PP_Root.cer", CERT);
             try
             {
+                // A thing restored from the save file has no certificate, so it cannot stream.
+                Select(ParseThing(), "Europe");
+                Assert.False(Field<Control>(_control, "streamingGroupbox").Enabled);
+
                 PointPerfectThing ppt = ParseThing();
                 ppt.Certificate = CERT;
                 ppt.PrivateKey = KEY;
@@ -247,6 +292,9 @@ namespace Tests.PointPerfect
                 Assert.StartsWith("Cannot start stream. Reason:", (string)Call(_control, "StartStreaming"));
                 Assert.False(_control.ProcessRunning);
 
+                // The frequency client meets the same broker: no request is left waiting.
+                Call(_control, "LoadFrequencies", ppt);
+                Assert.Equal(0, Field<int>(_control, "mqttFrequencyRequests"));
             }
             finally
             {
