@@ -229,6 +229,7 @@ namespace SFBUI
                     }
                     break;
                 case SFBState.WAITING_ON_FILE_RESPONSE:
+                    previewFile = false;
                     //if pulling a file, start cleanup
                     if (fileRecieveInProgress)
                     {
@@ -263,11 +264,12 @@ namespace SFBUI
                         sfbDropdown.Items.AddRange(_SFB.CollectedFS.ToArray());
                         sfbDropdown.Items.Add(RefreshText);
 
-                        // RefreshText is always added, so this holds even when no drive came back;
-                        // index 0 is then the refresh entry itself. Setting SelectedIndex runs
+                        // RefreshText is always added, so a drive came back only when there is more
+                        // than one entry; the refresh entry alone is not selected, since that would
+                        // ask for the drives again at once. Setting SelectedIndex runs
                         // SfbDropdown_SelectedIndexChanged, which loads the root of that drive
                         // unless a process is running.
-                        if (sfbDropdown.Items.Count > 0)
+                        if (sfbDropdown.Items.Count > 1)
                         {
                             sfbDropdown.SelectedIndex = 0;
                         }
@@ -829,11 +831,10 @@ namespace SFBUI
             if (fileBrowser.ShowDialog() == DialogResult.OK)
             {
                 //clear the selected files instead of appending
+                pcFiles.Clear();
+                pcFilesListbox.Items.Clear();
                 foreach (string fileName in fileBrowser.FileNames)
                 {
-                    pcFiles.Clear();
-                    pcFilesListbox.Items.Clear();
-
                     if (ValidateFile(fileName))
                     {
                         pcFilesListbox.Items.Add(fileName.Substring(fileName.LastIndexOf('\\') + 1));
@@ -879,7 +880,7 @@ namespace SFBUI
                 {
                     fileData = File.ReadAllBytes(pcFile);
                 }
-                catch (IOException)
+                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
                 {
                     fileTransferInProgress = false;
                     statusTextbox.Text = "Error could not read: " + pcFile;

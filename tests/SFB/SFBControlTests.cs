@@ -106,6 +106,50 @@ namespace Tests.SFBTests
         }
 
         [Fact]
+        public void SelectAndSendSendsEverySelectedFileAndStopsAtAnUnreadableOne()
+        {
+            Connect();
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "sfb-" + Guid.NewGuid().ToString("N"))).FullName;
+            File.WriteAllText(Path.Combine(folder, "a.txt"), "first");
+            File.WriteAllText(Path.Combine(folder, "b.txt"), "second");
+            Field<OpenFileDialog>("fileBrowser").InitialDirectory = folder;
+            using (Timer answer = new Timer { Interval = 50 })
+            {
+                // Plays the user in the file dialog: both files are chosen, then Open.
+                answer.Tick += (sender, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Visible);
+                    if (dialog == null)
+                        return;
+                    answer.Stop();
+                    dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = "\"a.txt\" \"b.txt\"";
+                    dialog.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                };
+                answer.Start();
+                Click("selectAndSendFilesbtn");
+            }
+            List<string> names = new List<string>();
+            for (int i = 0; i < 4 && sent.Last() == "$SFB,fs,SPACE"; i++)
+            {
+                Reply("$SFB,fs,SPACE,16777216,16775916");
+                string[] put = sent.Last().Split(',');
+                names.Add(put[3]);
+                Reply("$SFB,fs,PUT," + put[3] + "," + put[5]);
+            }
+            Assert.Equal(new[] { "/a.txt", "/b.txt" }, names.OrderBy(n => n));
+            Reply("$SFB,fs,LIST,/,0");
+            Reply("$SFB,fs,SPACE,16777216,16775905");
+
+            // A dropped folder in the PC list cannot be read as a file: the send stops and the panel is free again.
+            string dropped = Directory.CreateDirectory(Path.Combine(folder, "dropped")).FullName;
+            typeof(SFBControl).GetMethod("AddPCFiles", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new[] { dropped } });
+            Click("sendFilesBtn");
+            Directory.Delete(folder, true);
+            Assert.Equal("Error could not read: " + dropped, Field<TextBox>("statusTextbox").Text);
+            Assert.False(control.InProcess());
+        }
+
+        [Fact]
         public void DeletesRenamesAndRemovesInvalidFiles()
         {
             Connect();
