@@ -64,6 +64,11 @@ namespace TerminalUI
         /// </summary>
         public static string terminalBuffer = "";
 
+        /// <summary>
+        /// The one lock for every append to and drain of terminalBuffer.
+        /// </summary>
+        private static readonly object terminalBufferLock = new object();
+
         private bool UpdateDebugNames = false;
 
         public static bool debugTagsRefreshWaiting = false;
@@ -177,7 +182,7 @@ namespace TerminalUI
                 {
                     // NUL characters are removed from the displayed text only.
                     data = data.Replace("\0", "");
-                    lock (terminalBuffer)
+                    lock (terminalBufferLock)
                     {
                         terminalBuffer += data;
                     }
@@ -198,7 +203,7 @@ namespace TerminalUI
                     sdDebugOptions = Convert.ToUInt64(tags[1].Trim(), 16);
                     sdDebugOutputUpdated = false;
                 }
-                catch (ArgumentException) { }
+                catch (Exception) { }
             }
             else if (id == "$DEBUG_OUT")
             {
@@ -276,7 +281,7 @@ namespace TerminalUI
                 {
                     terminalFCTB.RemoveFirst(terminalFCTB.LinesCount - _TerminalOptions.MaxTerminalLines);
                 }
-                lock (terminalBuffer)
+                lock (terminalBufferLock)
                 {
                     terminalFCTB.AppendText2(terminalBuffer, null);
                     if (!freezeTerminal && terminalBuffer != "")
@@ -301,7 +306,10 @@ namespace TerminalUI
         private void resetTerminalBtn_Click(object sender, EventArgs e)
         {
             terminalFCTB.Text = string.Empty;
-            terminalBuffer = string.Empty;
+            lock (terminalBufferLock)
+            {
+                terminalBuffer = string.Empty;
+            }
             Ids.ForEach(id => id.ResetCount());
         }
         /// <summary>
@@ -377,11 +385,11 @@ namespace TerminalUI
             {
                 PopulateDebugNames();
             }
-            else if (sdDebugOutputUpdated)
+            else if (!debugOutputUpdated)
             {
                 UpdateDebugTags();
             }
-            else if (debugOutputUpdated)
+            else if (!sdDebugOutputUpdated)
             {
                 UpdateSDDebugTags();
             }
@@ -730,7 +738,10 @@ namespace TerminalUI
         /// </summary>
         private void BreakerBarBtn_Click(object sender, EventArgs e)
         {
-            terminalBuffer += "\r\n---------------------------------------------------\r\n\r\n";
+            lock (terminalBufferLock)
+            {
+                terminalBuffer += "\r\n---------------------------------------------------\r\n\r\n";
+            }
         }
 
         private void DebugOutOptions_SelectedIndexChanged(object sender, EventArgs e)
@@ -775,7 +786,10 @@ namespace TerminalUI
         {
             if (e.Button == MouseButtons.Left)
             {
-                terminalBuffer += addNoteTextBox.Text + "\r\n";
+                lock (terminalBufferLock)
+                {
+                    terminalBuffer += addNoteTextBox.Text + "\r\n";
+                }
                 if (saveToFile)
                 {
                     WriteToFile(addNoteTextBox.Text + "\r\n");
@@ -795,7 +809,7 @@ namespace TerminalUI
         }
         public void AddNote(string message)
         {
-            lock (terminalBuffer)
+            lock (terminalBufferLock)
             {
                 terminalBuffer += message;
             }
@@ -1076,6 +1090,7 @@ namespace TerminalUI
             customPen.SetLineCap(LineCap.Round, LineCap.Round, System.Drawing.Drawing2D.DashCap.Round);
             // Draw a line using the Pen
             e.Graphics.DrawLine(customPen, 0, debugTagSplitterContainer.SplitterDistance + 2, debugTagSplitterContainer.Width, debugTagSplitterContainer.SplitterDistance + 2);
+            customPen.Dispose();
         }
 
         private void DebugOutSplitterContainer_Paint(object sender, PaintEventArgs e)
@@ -1088,6 +1103,7 @@ namespace TerminalUI
             customPen.SetLineCap(LineCap.Round, LineCap.Round, System.Drawing.Drawing2D.DashCap.Round);
             // Draw a line using the Pen
             e.Graphics.DrawLine(customPen, 0, debugOutSplitterContainer.SplitterDistance + 2, debugOutSplitterContainer.Width, debugOutSplitterContainer.SplitterDistance + 2);
+            customPen.Dispose();
         }
 
         private void TerminalSplitContainer_Paint(object sender, PaintEventArgs e)
@@ -1100,6 +1116,7 @@ namespace TerminalUI
             customPen.SetLineCap(LineCap.Round, LineCap.Round, System.Drawing.Drawing2D.DashCap.Round);
             // Draw a line using the Pen
             e.Graphics.DrawLine(customPen, terminalSplitContainer.SplitterDistance + 3, 0, terminalSplitContainer.SplitterDistance + 3, terminalSplitContainer.Height);
+            customPen.Dispose();
         }
 
         /// <summary>

@@ -164,10 +164,16 @@ namespace Tests.TerminalTests
 
                 CheckedListBox sdList = Find<CheckedListBox>(control, "sdOutputOptionsChecklist");
                 Assert.Equal(new[] { "dCAN", "dIMU" }, sdList.CheckedItems.Cast<string>().OrderBy(n => n));
+                // A reply whose mask is not hex leaves the SD list as it was.
+                TabHost.Line("$SD_DEBUG_REQUEST,zz");
+                page.UpdateUI();
+                Assert.Equal(new[] { "dCAN", "dIMU" }, sdList.CheckedItems.Cast<string>().OrderBy(n => n));
                 CheckedListBox list = Find<CheckedListBox>(control, "debugOutOptionsChecklist");
                 Assert.Empty(list.CheckedItems);
                 list.SetItemChecked(list.Items.IndexOf("dGPS"), true);
                 list.SetItemChecked(list.Items.IndexOf("dCAN"), true);
+                // A UI update before Set keeps the user's ticks.
+                page.UpdateUI();
                 Find<Button>(control, "setDebugOutBtn").PerformClick();
 
                 Assert.Equal("$DEBUG_OUT,5", sent.Last());
