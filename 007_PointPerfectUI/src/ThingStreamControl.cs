@@ -874,7 +874,6 @@ namespace PointPerfectUI
 
         private void _MqttClient_MqttMsgPublishReceived(object sender, uPLibrary.Networking.M2Mqtt.Messages.MqttMsgPublishEventArgs e)
         {
-            string Message = Encoding.UTF8.GetString(e.Message);
             // Counts the payload's bytes, not the characters of its decoded text.
             Interlocked.Add(ref _streamByteCounter, e.Message.Length);
 
