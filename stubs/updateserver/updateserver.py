@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-# Stand-in for the firmware update server (Product.SERVER_URL, read from 003_DeviceInfo/Products.csv).
+# Stand-in for the firmware update server (Product.SERVER_URL, read from DeviceInfo/Products.csv).
 # A plain static HTTP server: it serves the files under --root, so an update the toolbox asks for at
 #   <SERVER_URL>P_<product type>/V_<machine type>/AGRA_<target>/v_<shell version>_<variant version>/<zip>
 # is the file <root>/P_<product type>/V_<machine type>/AGRA_<target>/v_<shell>_<variant>/<zip>.
