@@ -1,5 +1,5 @@
 // Stand-in for ScottPlot 4's FormsPlot (a Windows Forms control showing one Plot), written from
-// what 005_GPSDiagnosticUI calls: Plot, Configuration and Refresh(lowQuality, skipIfCurrentlyRendering).
+// what GPSDiagnosticUI calls: Plot, Configuration and Refresh(lowQuality, skipIfCurrentlyRendering).
 using System.Drawing;
 using System.Windows.Forms;
 

@@ -1,5 +1,5 @@
 // Stand-in for ScottPlot 4's Plot, Axis, MarkerShape and LineStyle, written from what
-// 005_GPSDiagnosticUI calls. Keeps what is added so it can be read back and draws it plainly.
+// GPSDiagnosticUI calls. Keeps what is added so it can be read back and draws it plainly.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

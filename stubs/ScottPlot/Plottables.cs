@@ -1,4 +1,4 @@
-// Stand-in for ScottPlot 4's plottables (namespace ScottPlot.Plottable) that 005_GPSDiagnosticUI
+// Stand-in for ScottPlot 4's plottables (namespace ScottPlot.Plottable) that GPSDiagnosticUI
 // adds: scatter lines, ellipses, texts, crosshairs, and the DataStreamer type it declares.
 using System;
 using System.Drawing;

@@ -1,7 +1,7 @@
 # Device stand-in plug-in (stands in for the device's GNSS receiver output): while the dGPS debug
 # tag is set in the $DEBUG_OUT mask, every tick (about 10 Hz) the device moves its position along a
 # circle and sends one $LLGPS fix and one $GPS_PL protection level line, with the fields in the
-# order 005_GPSDiagnosticUI's TryParseLLGPSData and TryParsePLData read them.
+# order GPSDiagnosticUI's TryParseLLGPSData and TryParsePLData read them.
 
 import math
 
