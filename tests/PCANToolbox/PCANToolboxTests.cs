@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Tests.PCANToolboxTests
 {
-    // Runs on the tables shipped in 006_PCANToolbox/LookUpTables.
+    // Runs on the tables shipped in PCANToolbox/LookUpTables.
     [Collection("CANTables")]
     public class PCANToolboxTests
     {
