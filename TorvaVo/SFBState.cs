@@ -21,7 +21,7 @@ namespace TorvaVo
         PullFilesFrom,
         FastFilePull,
 
-        // The names the SFB tab (008) and the device update tab (004) give these steps.
+        // The names the SFB tab (SFBUI) and the device update tab (DeviceUpdateUI) give these steps.
         IDLE = Waiting,
         FS_GetDeviceInfo = GetDeviceInfo,
         FS_GetFileStructure = GetFileStructure,
