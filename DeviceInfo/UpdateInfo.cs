@@ -20,11 +20,11 @@ namespace DeviceInfo
             }
         }
         public string DownloadDirectory { get => DeviceInfo.SAVE_FILE_LOCATION + @"\UPDATE\" + _Product._target;}
-        public string DownloadPath { get => ZippedFolderPath + Path.DirectorySeparatorChar + ZipExtension; }
-        public string UnzippedPath { get => DownloadDirectory + "\\" + ZipExtension.Substring(0, ZipExtension.Length - 4); }
+        public string DownloadPath { get => ZippedFolderPath + Path.DirectorySeparatorChar + ZipFileName; }
+        public string UnzippedPath { get => DownloadDirectory + "\\" + ZipFileName.Substring(0, ZipFileName.Length - 4); }
         public string UpdatePath { get => UnzippedPath + _Product.UpdateFolderStructure; }
         public bool CanUpdate { get => _Product.HasSFB; }
-        string ZipExtension;
+        string ZipFileName;
 
         public bool Latest;
         int GPSVersion;
@@ -32,24 +32,24 @@ namespace DeviceInfo
         protected string ZipPath = "";
         public string ErrorMessages = "";
         public UpdateInfo(Product product, string machineType, string shellVersion, string variantVersion,
-            string zipExtension, bool latest) : base (product, machineType, shellVersion, variantVersion)
+            string zipFileName, bool latest) : base (product, machineType, shellVersion, variantVersion)
         {
             MachineType = machineType;
             ShellVersion = shellVersion;
             VariantVersion = variantVersion;
-            ZipExtension = zipExtension;
+            ZipFileName = zipFileName;
             Latest = latest;
         }
 
         public UpdateInfo(Product product, string machineType, string ZipFilePath) : base(product, machineType, "xx.xx.xx", "xx.x")
         {
-            ZipExtension = ZipFilePath.Split(new char[] { '\\', '/' }).Last();
-            ZipPath = ZipFilePath.Substring(0, ZipFilePath.Length - ZipExtension.Length - 1);
+            ZipFileName = ZipFilePath.Split(new char[] { '\\', '/' }).Last();
+            ZipPath = ZipFilePath.Substring(0, ZipFilePath.Length - ZipFileName.Length - 1);
         }
 
         public string GetDownloadLink()
         {
-            return Product.SERVER_URL + "P_" + _Product._productType + "/V_" + MachineType + "/AGRA_" + _Product._target + @"/v_" + ShellVersion + "_" + VariantVersion + "/" + ZipExtension;
+            return Product.SERVER_URL + "P_" + _Product._productType + "/V_" + MachineType + "/AGRA_" + _Product._target + @"/v_" + ShellVersion + "_" + VariantVersion + "/" + ZipFileName;
         }
         
         public bool DownloadFile(DownloadProgressChangedEventHandler downloadProgressChanged, AsyncCompletedEventHandler downloadComplete)
@@ -119,9 +119,9 @@ namespace DeviceInfo
             try
             {
                 DirectoryInfo updateDirectory = new DirectoryInfo(UpdatePath);
-                FileInfo[] correctFiles = updateDirectory.GetFiles();
+                FileInfo[] updateFiles = updateDirectory.GetFiles();
 
-                foreach(FileInfo file in correctFiles)
+                foreach(FileInfo file in updateFiles)
                 {
                     if (_Product.BinaryFiles.Any(allowFile => allowFile.StringMatches(file.Name))){
                         foundActualUpdate = true;
