@@ -46,10 +46,9 @@ namespace PelraNia
             foreach (TabPage page in uiTabControl.TabPages)
             {
 
-                var x = page as GenericUILib.ToolboxTabPage;
-                x?.GetMainControl();
-
                 var control = page as ToolboxTabPage;
+                control?.GetMainControl();
+
                 if (control != null)
                 {
                     var innerControl = control.MainControl as IHaveOptions;
