@@ -62,7 +62,7 @@ namespace PelraNia
             }
 
             //setup async communication handling
-            this._connectionManager.ConnectionListChanged += _connectionSearch_ConnectionSelectionChanged;
+            this._connectionManager.ConnectionListChanged += _connectionManager_ConnectionListChanged;
             this._connectionManager.ConnectionStatusChanged += _connectionManager_ConnectionStatusChanged;
             this._connectionManager.DataReceived += _connectionManager_DataReceived;
             this._connectionManager.DataParsed += _connectionManager_MessageParsed;
@@ -215,7 +215,7 @@ namespace PelraNia
                 UpdateProperTab();
             }));
         }
-        private void _connectionSearch_ConnectionSelectionChanged(object sender, List<ConnectionPopulation> population)
+        private void _connectionManager_ConnectionListChanged(object sender, List<ConnectionPopulation> population)
         {
             // Only a flag is set here. The dropdown is rebuilt on the next drawScreenTimer tick,
             // which runs on the UI thread.
