@@ -555,7 +555,7 @@ namespace PelraNia
         {
             // In power saving mode, leaving a tab is cancelled while its control reports a running
             // process.
-            if (GeneralLib.powerSavingMode && (e.TabPage as GenericUILib.ToolboxTabPage)?.MainControl is IPowerSave toolboxTabPage && (toolboxTabPage.ProcessRunning))
+            if (GeneralLib.powerSavingMode && (e.TabPage as GenericUILib.ToolboxTabPage)?.MainControl is IPowerSave powerSaveControl && (powerSaveControl.ProcessRunning))
                 e.Cancel = true;
         }
 
