@@ -1,5 +1,5 @@
 // Stand-in for FastColoredTextBox (FastColoredTextBoxNS): the find dialog and the go-to-line dialog
-// the text box opens for the Terminal tab (009).
+// the text box opens for the Terminal tab (TerminalUI).
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,7 +1,7 @@
 // Stand-in for FastColoredTextBox (FastColoredTextBoxNS.FastColoredTextBox): a text box that keeps
 // its text as lines, draws it with line numbers and with the styles regex matches gave it, scrolls,
 // wraps words, and has a find dialog, a go-to-line dialog and hot keys. Only the members the
-// Terminal tab (009) and its Designer use.
+// Terminal tab (TerminalUI) and its Designer use.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,5 +1,5 @@
 // Stand-in for FastColoredTextBox (FastColoredTextBoxNS): the ranges, styles, event arguments and
-// service colours the Terminal tab (009) uses with the text box.
+// service colours the Terminal tab (TerminalUI) uses with the text box.
 using System;
 using System.ComponentModel;
 using System.Drawing;

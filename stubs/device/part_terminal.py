@@ -1,4 +1,4 @@
-# Device stand-in plug-in for the Terminal tab (009) and its command palette: stands in for the
+# Device stand-in plug-in for the Terminal tab (TerminalUI) and its command palette: stands in for the
 # device's output settings (SD card debug mask and SD logging, command echo, log time stamps,
 # extended satellite info, CAN output, bridge) and for saving them to its flash.
 #
