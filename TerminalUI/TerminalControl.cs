@@ -964,7 +964,7 @@ namespace TerminalUI
 
         private void ToggleLoggingPanel_Click(object sender, EventArgs e)
         {
-            SplitContainer SC = terminalLoggingPanel as SplitContainer;
+            SplitContainer SC = terminalLoggingPanel;
             SC.Panel1Collapsed = !SC.Panel1Collapsed;
         }
         /// <summary>
