@@ -1,5 +1,5 @@
 // Stand-in for M2Mqtt's exception and message types (uPLibrary.Networking.M2Mqtt.Exceptions/.Messages):
-// only the members PointPerfectUI (007) uses.
+// only the members PointPerfectUI uses.
 using System;
 
 namespace uPLibrary.Networking.M2Mqtt.Exceptions

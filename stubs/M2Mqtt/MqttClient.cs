@@ -1,4 +1,4 @@
-// Stand-in for M2Mqtt's MqttClient (uPLibrary.Networking.M2Mqtt): only the members PointPerfectUI (007)
+// Stand-in for M2Mqtt's MqttClient (uPLibrary.Networking.M2Mqtt): only the members PointPerfectUI
 // uses. A plain MQTT 3.1.1 client over TLS 1.2 with a client certificate.
 using System;
 using System.Collections.Generic;
@@ -24,8 +24,8 @@ namespace uPLibrary.Networking.M2Mqtt
     /// M2Mqtt does (it has no link to send on). Received messages and the closing of the link are
     /// raised on the client's own receive thread. The broker's certificate is checked against the
     /// machine's trusted roots.
-    /// The link is always TLS (007 passes secure = true) and messages arrive at QoS 0 (the QoS 007
-    /// subscribes with).
+    /// The link is always TLS (PointPerfectUI passes secure = true) and messages arrive at QoS 0 (the
+    /// QoS PointPerfectUI subscribes with).
     /// </summary>
     public class MqttClient
     {

@@ -1,4 +1,4 @@
-# Device stand-in plug-in for the Point Perfect tab (007): stands in for the receiver's Point Perfect
+# Device stand-in plug-in for the Point Perfect tab: stands in for the receiver's Point Perfect
 # settings (SPARTN keys, enables, region, L-band D9S frequency) and its $BTPP correction input.
 #
 #   $PP_SPARTN_KEY?,<slot>                       -> $PP_SPARTN_KEY,<slot>,<start>,<duration>,<key>

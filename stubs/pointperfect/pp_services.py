@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-# Stand-in for the Point Perfect correction service that the Point Perfect tab (007) signs in to:
+# Stand-in for the Point Perfect correction service that the Point Perfect tab signs in to:
 # its web API (the three POSTs in ThingStreamControl.cs) and its MQTT broker (Debian's mosquitto,
 # with TLS 1.2 and client certificates), all on this machine's loopback.
 #
