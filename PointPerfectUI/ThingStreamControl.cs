@@ -372,15 +372,15 @@ namespace PointPerfectUI
 
 
         #region Find Devices
-        private List<PointPerfectThing> LoadDevices(ThingstreamObject deviceObject)
+        private List<PointPerfectThing> LoadDevices(ThingstreamObject accountObject)
         {
             UriBuilder uriBuilder = new UriBuilder("https", SEARCH_URL);
             WebRequest req = WebRequest.Create(uriBuilder.Uri);
             List<DeviceObject> searchResults = new List<DeviceObject>();
             req.Method = "POST";
             req.ContentType = "application/json";
-            req.Headers["X-Auth-Key"] = deviceObject.authKey;
-            req.Headers["X-Auth-Secret"] = deviceObject.authSecret;
+            req.Headers["X-Auth-Key"] = accountObject.authKey;
+            req.Headers["X-Auth-Secret"] = accountObject.authSecret;
             // Requests only ACTIVE things, sorted by name, and at most 50 from offset 0 per
             // account object.
             string query = "{\"query\": \"*\",\"sortField\": \"NAME\",\"sortDirection\": \"ASC\",\"filters\":[{\"filterField\":\"STATE\",\"value\": \"ACTIVE\"}],\"count\": 50,\"offset\": 0}";
@@ -421,8 +421,8 @@ namespace PointPerfectUI
             req = WebRequest.Create(ppUriBuilder.Uri);
             req.Method = "POST";
             req.ContentType = "application/json";
-            req.Headers["X-Auth-Key"] = deviceObject.authKey;
-            req.Headers["X-Auth-Secret"] = deviceObject.authSecret;
+            req.Headers["X-Auth-Key"] = accountObject.authKey;
+            req.Headers["X-Auth-Secret"] = accountObject.authSecret;
             // Quotes each ID and joins them with commas. For example IDs a and b give "a","b"
             // inside the deviceIds array.
             string deviceList = String.Join(",", searchResults.Select(s => "\"" + s.DeviceID + "\""));
