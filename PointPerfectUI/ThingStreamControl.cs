@@ -551,21 +551,21 @@ namespace PointPerfectUI
 
             string cert = PPThing.Certificate;
             string key = PPThing.PrivateKey;
-            byte[] pkBytes = Encoding.UTF8.GetBytes(cert);
-            pfxCert = new X509Certificate2(pkBytes);
+            byte[] certBytes = Encoding.UTF8.GetBytes(cert);
+            pfxCert = new X509Certificate2(certBytes);
 
             X509Certificate x509 = new X509Certificate("PP_Root.cer");
             rootCert = new X509Certificate2(x509.GetRawCertData());
-            byte[] certbytes;
-            using (X509Certificate2 fullCert = new X509Certificate2(pkBytes))
+            byte[] pfxBytes;
+            using (X509Certificate2 fullCert = new X509Certificate2(certBytes))
             {
                 X509Extension rootext = new X509Extension(rootCert.SignatureAlgorithm, rootCert.RawData, critical: true);
                 fullCert.Extensions.Add(rootext);
                 // Mono cannot set X509Certificate2.PrivateKey; a copy with the key exports the same PFX.
-                certbytes = fullCert.CopyWithPrivateKey(ImportPrivateKey(key)).Export(X509ContentType.Pfx, passkey);
-                File.WriteAllBytes(GeneralLib.SAVE_FILES_PATH + "\\Pfx.pfx", certbytes);
+                pfxBytes = fullCert.CopyWithPrivateKey(ImportPrivateKey(key)).Export(X509ContentType.Pfx, passkey);
+                File.WriteAllBytes(GeneralLib.SAVE_FILES_PATH + "\\Pfx.pfx", pfxBytes);
             }
-            File.WriteAllBytes(GeneralLib.SAVE_FILES_PATH + "\\Pfx.pfx", certbytes);
+            File.WriteAllBytes(GeneralLib.SAVE_FILES_PATH + "\\Pfx.pfx", pfxBytes);
             pfxCert = new X509Certificate2(GeneralLib.SAVE_FILES_PATH + "\\Pfx.pfx", passkey);
             File.Delete(GeneralLib.SAVE_FILES_PATH + "\\Pfx.pfx");
         }
