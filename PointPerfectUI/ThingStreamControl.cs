@@ -935,18 +935,18 @@ namespace PointPerfectUI
         {
             byte[] key = Encoding.ASCII.GetBytes("KEY_PLACEHOLDER_");
             string saveFile = GeneralLib.SAVE_FILES_PATH + "\\MQTTSettings.aes";
-            Aes IV = Aes.Create();
+            Aes aes = Aes.Create();
 
             if (save)
             {
                 FileStream fs = new FileStream(saveFile, FileMode.Create);
-                IV.Key = key;
+                aes.Key = key;
 
                 // The IV is written in clear at the start of the file. The reader takes the same
                 // number of bytes back before decrypting, so the IV must be written before any
                 // ciphertext.
-                fs.Write(IV.IV, 0, IV.IV.Length);
-                StreamWriter w = new StreamWriter(new CryptoStream(fs, IV.CreateEncryptor(), CryptoStreamMode.Write));
+                fs.Write(aes.IV, 0, aes.IV.Length);
+                StreamWriter w = new StreamWriter(new CryptoStream(fs, aes.CreateEncryptor(), CryptoStreamMode.Write));
 
                 try
                 {
@@ -985,13 +985,13 @@ namespace PointPerfectUI
             else
             {
                 FileStream fs = new FileStream(saveFile, FileMode.Open);
-                byte[] readIV = new byte[IV.IV.Length];
+                byte[] readIV = new byte[aes.IV.Length];
                 fs.Read(readIV, 0, readIV.Length);
-                StreamReader w = new StreamReader(new CryptoStream(fs, IV.CreateDecryptor(key, readIV), CryptoStreamMode.Read));
+                StreamReader r = new StreamReader(new CryptoStream(fs, aes.CreateDecryptor(key, readIV), CryptoStreamMode.Read));
                 string saveString = "";
                 try
                 {
-                    saveString = w.ReadToEnd();
+                    saveString = r.ReadToEnd();
                 }
                 catch (Exception)
                 {
@@ -999,7 +999,7 @@ namespace PointPerfectUI
                 }
                 finally
                 {
-                    w.Close();
+                    r.Close();
                     fs.Close();
                 }
                 // The writer emits ",," between the login fields and each KeyData entry, so the
@@ -1066,9 +1066,9 @@ namespace PointPerfectUI
                             {
                                 try
                                 {
-                                    ThingStreamRegions stsf = ThingStreamRegions.GetRegion(int.Parse(tokens[i]));
+                                    ThingStreamRegions region = ThingStreamRegions.GetRegion(int.Parse(tokens[i]));
                                     ulong f = ulong.Parse(tokens[i + 1]);
-                                    ppt.frequencies.Add(new ThingStreamFrequency(stsf.RegionName, f));
+                                    ppt.frequencies.Add(new ThingStreamFrequency(region.RegionName, f));
                                 }
                                 catch
                                 {
