@@ -548,7 +548,7 @@ namespace DeviceUpdateUI {
                 // Whole files done plus the fraction of the current one. For example, on file
                 // index 1 of 4 at 0.5 this gives (1+0.5)*100/4 = 37. The result is clamped to
                 // 0–100 below.
-                int percent = (int)(((currentFile + updateSFB.CompletionPercent) * 100) / (double)updateFiles.Count);
+                int percent = (int)(((currentFile + updateSFB.CompletionPercent) * 100) / updateFiles.Count);
                 if (percent < 0) {
                     percent = 0;
                 }
