@@ -464,7 +464,7 @@ namespace DeviceUpdateUI {
                         // all selected files. For example, files of 1.5 MB and 0.8 MB against 2 MB
                         // free stop the update.
                         if (currentFile == 0) {
-                            if ((ulong)updateFiles.Values.Sum(info => info.Length) > updateSFB.sysInfo.FreeSpace) {
+                            if ((ulong)updateFiles.Values.Sum(bytes => bytes.Length) > updateSFB.sysInfo.FreeSpace) {
                                 this.Invoke((Action)(() => {
                                     startUploadTextbox.Text = ("Cannot Start Update! No space left on device! Flash size: " + updateSFB.sysInfo.GetTotalSpace() + "!");
                                 }));
