@@ -199,8 +199,8 @@ namespace ScottPlot.Plottable
     }
 
     /// <summary>
-    /// A series of values fed one at a time. 005 never creates one and nothing reads the values,
-    /// so Add keeps none.
+    /// A series of values fed one at a time. GPSDiagnosticUI never creates one and nothing reads
+    /// the values, so Add keeps none.
     /// </summary>
     public class DataStreamer
     {
