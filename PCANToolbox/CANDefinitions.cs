@@ -26,8 +26,7 @@ namespace PCANToolbox
             sw.Write(Tabs + "\t\t\t\tnew " + ClassName + "(" + ConstructorParameters() + ")");
             foreach (T o in list.Where(x => (!(x==this))))
             {                
-                var canDef = (CANDefinitions)o;
-                sw.Write(",\r\n" + Tabs + "\t\t\t\tnew " + ClassName + "(" + canDef.ConstructorParameters() + ")");
+                sw.Write(",\r\n" + Tabs + "\t\t\t\tnew " + ClassName + "(" + o.ConstructorParameters() + ")");
             }
             sw.WriteLine("\r\n" + Tabs + "\t\t\t\t});");
         }
