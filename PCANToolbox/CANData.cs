@@ -68,16 +68,16 @@ namespace PCANToolbox
             Data = new uint[data.Length / 2];
             for (int i = 0; i < data.Length;i+=2)
             {
-                uint outt;
+                uint byteValue;
                 if (!uint.TryParse(
                     String.Format("{0}{1}", data[i], data[i + 1]),
                     NumberStyles.HexNumber,
                     CultureInfo.InvariantCulture,
-                    out outt))
+                    out byteValue))
                 {
                     throw new ArgumentException("Data could not be correctly parsed into CAN Data!");
                 }
-                Data[i / 2] = outt;
+                Data[i / 2] = byteValue;
             }
             // The header is parsed last, so a bad data string throws before the identifier is
             // read.
@@ -132,9 +132,9 @@ namespace PCANToolbox
         /// </summary>
         public override bool Equals(object obj)
         {
-            var det = obj as CANDataCompareOverride;
-            if (det != null) {
-                return det.Equals(this);
+            var compareOverride = obj as CANDataCompareOverride;
+            if (compareOverride != null) {
+                return compareOverride.Equals(this);
             }
             var RHS = obj as CANData;
             if (RHS == null) return false;

@@ -57,13 +57,13 @@ namespace PCANToolbox
             UsedSPN = spn;
             // When the SPN cannot be parsed, both values stay 0.
             if (!spn.CanParse) return;
-            ulong c = 0;
+            ulong joined = 0;
             foreach (uint b in data)
             {
-                c <<= 8;
-                c |= b;
+                joined <<= 8;
+                joined |= b;
             }                
-            UnparsedValue = (c >> ((data.Length * 8) - spn.LengthMin - spn.StartBit))
+            UnparsedValue = (joined >> ((data.Length * 8) - spn.LengthMin - spn.StartBit))
                 & ((ulong)Math.Pow(2, spn.LengthMin) - 1);
 
             // Value = raw * scale + offset. Raw 100, scale 0.5, offset -40 gives 10.
