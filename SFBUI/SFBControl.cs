@@ -432,20 +432,20 @@ namespace SFBUI
             //there are still directories to be procesed
             if (sfb_directories.Count > 0)
             {
-                var SFB = sfb_directories.ElementAt(0);
+                var directory = sfb_directories.ElementAt(0);
                 sfb_directories.RemoveAt(0);
 
                 // This strips the directory currently shown so the local path mirrors the device
                 // path below it. For example, viewing "/logs" and fetching "/logs/day1" gives
                 // "/day1". The full name must start with internalFilePath for this to hold.
-                string newDir = SFB.GetFullFileName().Substring(internalFilePath.Length);
+                string newDir = directory.GetFullFileName().Substring(internalFilePath.Length);
                 if (maintainStructure)
                 {
                     if (!IsInsideFolder(saveFileDirectory, saveFileDirectory + newDir))
                     {
                         this.Invoke(new Action(() =>
                         {
-                            errorMsgTextbox.Text = "Skipped invalid directory name: " + SFB.FileName;
+                            errorMsgTextbox.Text = "Skipped invalid directory name: " + directory.FileName;
                         }));
                         // A skipped entry gets no device request, so nothing would trigger the
                         // next step. Calling ManageReceive again moves on at once, one level of
@@ -455,7 +455,7 @@ namespace SFBUI
                     }
                     Directory.CreateDirectory(saveFileDirectory + newDir);
                 }
-                _SFB.SendFileStructureRequest(SFB.GetFullFileName());
+                _SFB.SendFileStructureRequest(directory.GetFullFileName());
 
                 this.Invoke(new Action(() =>
                 {
@@ -469,18 +469,18 @@ namespace SFBUI
             //there are still files to be selected
             else if (sfb_files.Count > 0)
             {
-                var SFB = sfb_files.ElementAt(0);
-                string newFileName = SFB.GetFullFileName().Substring(internalFilePath.Length);
+                var file = sfb_files.ElementAt(0);
+                string newFileName = file.GetFullFileName().Substring(internalFilePath.Length);
                 // With structure off, only the bare name is used, so equal names from different
                 // device directories map to the same local path.
-                string saveFilePath = saveFileDirectory + "/" + (maintainStructure ? newFileName : SFB.FileName);
+                string saveFilePath = saveFileDirectory + "/" + (maintainStructure ? newFileName : file.FileName);
 
                 if (!IsInsideFolder(saveFileDirectory, saveFilePath))
                 {
                     sfb_files.RemoveAt(0);
                     this.Invoke(new Action(() =>
                     {
-                        errorMsgTextbox.Text = "Skipped invalid file name: " + SFB.FileName;
+                        errorMsgTextbox.Text = "Skipped invalid file name: " + file.FileName;
                     }));
                     ManageReceive();
                     return;
@@ -488,11 +488,11 @@ namespace SFBUI
 
                 if (useFastReceive)
                 {
-                    _SFB.StartFastFileReceive(SFB, saveFilePath, 0);
+                    _SFB.StartFastFileReceive(file, saveFilePath, 0);
                 }
                 else
                 {
-                    _SFB.StartFileRecieve(SFB, saveFilePath, 0);
+                    _SFB.StartFileRecieve(file, saveFilePath, 0);
                 }
                 // Only the first transfer is started here. The next file is started from
                 // _SFB_ProcessDone when this one reports WAITING_ON_FILE_RESPONSE or
@@ -1008,9 +1008,9 @@ namespace SFBUI
             // follows the dictionary, not the PC list. The entry is removed only after UploadFile,
             // so the count shown above includes the file being sent: three queued shows "Files 3
             // left" and 25 on the bar.
-            var SFB = uploadFiles.ElementAt(0);
-            _SFB.UploadFile(SFB.Key, SFB.Value.ToList());
-            uploadFiles.Remove(SFB.Key);
+            var upload = uploadFiles.ElementAt(0);
+            _SFB.UploadFile(upload.Key, upload.Value.ToList());
+            uploadFiles.Remove(upload.Key);
         }
 
         //cancels any transfer in process
